@@ -1,0 +1,197 @@
+using System;
+using System.Windows;
+using QBFormNavBar.Model;
+using QBFormNavBar.Properties;
+
+namespace QBFormNavBar.ViewModel
+{
+    public class QBFormNavBarVMGENJRNL : QBFormNavBarVMBase
+    {
+        public QBFormNavBarVMGENJRNL(BaseRibbonControl val) : base(val) { }
+
+        #region Properties
+
+        public ControlData Reverse
+        {
+            get { return (ControlData)c.getControlDataObj(StringResources.KeyReverseButton); }
+        }
+
+        public ControlData HideShowList
+        {
+            get { return (ControlData)c.getControlDataObj(StringResources.KeyHideShowListButton); }
+        }
+
+        public ControlData ExportGJE
+        {
+            get { return (ControlData)c.getControlDataObj(StringResources.KeyExportGJEMenuItem); }
+        }
+
+        public ControlData AdJurnEntries
+        {
+            get { return (ControlData)c.getControlDataObj(StringResources.KeyAdJurnEntriesButton); }
+        }
+
+        public ControlData Enteredentires
+        {
+            get { return (ControlData)c.getControlDataObj(StringResources.KeyEntriesEnteredMenuItem); }
+        }
+
+        public ControlData Today
+        {
+            get { return (ControlData)c.getControlDataObj(StringResources.KeyTodayMenuItem); }
+        }
+
+        public ControlData LastMonth
+        {
+            get { return (ControlData)c.getControlDataObj(StringResources.KeyLastMonthMenuItem); }
+        }
+
+        public ControlData LastFiscalQuarter
+        {
+            get { return (ControlData)c.getControlDataObj(StringResources.KeyLastFiscalQuarterMenuItem); }
+        }
+
+        public ControlData FiscalYearToDate
+        {
+            get { return (ControlData)c.getControlDataObj(StringResources.KeyFiscalYeartoDateMenuItem); }
+        }
+
+        public ControlData AllEntries
+        {
+            get { return (ControlData)c.getControlDataObj(StringResources.KeyAllEntriesMenuItem); }
+        }
+
+        public ControlData IPDJournalEntries
+        {
+            get { return (ControlData)c.getControlDataObj(StringResources.KeyIPDJournalEntriesButton); }
+        }
+
+        #endregion
+        #region INPUT_PROPERTIES
+        /// <summary>
+        /// Update data [used at runtime]
+        /// </summary>
+        /// <param name="propertyStr"></param>
+        public override void UpdateData(string propertyStr)
+        {
+            string[] strSplited = propertyStr.Split(new char[] { ';' });
+            bool found = false;
+            foreach (string s in strSplited)
+            {
+                string[] itemPair = s.Split(new char[] { '=' });
+                if (s.Length > 0 && itemPair.Length == 2)
+                {
+                    found = System.Int16.Parse(itemPair[1]) != 0;
+
+                    string item = itemPair[0];
+                    if (item == "HideShowList")
+                    {
+                        UpdateHideShowListBtnLabel(found);
+                    }
+                }
+            }
+
+            // do the base data array, which will set the key values
+            base.UpdateData(propertyStr);
+        }
+        #endregion
+
+        public override void UpdatePreference(string propertyStr)
+        {
+            string[] strSplited = propertyStr.Split(new[] { ';' });
+            bool found = false;
+            foreach (string s in strSplited)
+            {
+                string[] itemPair = s.Split(new[] { '=' });
+                if (s.Length > 0 && itemPair.Length == 2)
+                {
+                    found = Int16.Parse(itemPair[1]) != 0;
+
+                    string item = itemPair[0];
+                    switch (item)
+                    {
+                        case "HideShowListPref":
+                            if (HideShowList is ButtonData hideShowBtn)
+                            {
+                                if (!found)
+                                {
+                                    hideShowBtn.Visibility = System.Windows.Visibility.Collapsed;
+                                }
+                                else
+                                {
+                                    // there will be another preference call that updates the label
+                                    hideShowBtn.Visibility = Visibility.Visible;
+                                }
+                            }
+
+                            break;
+                        case "HideShowList":
+                            UpdateHideShowListBtnLabel(found);
+                            break;
+                        case "ShowExportGJE":
+                            if (ExportGJE is ButtonData buttonData)
+                            {
+                                found = Int16.Parse(itemPair[1]) != 0;
+                                if (found)
+                                    buttonData.Visibility = Visibility.Visible;
+                                else
+                                    buttonData.Visibility = Visibility.Collapsed;
+                            }
+
+                            break;
+                        case "simplestart":
+                            if (found)
+                            {
+                                var purchO = Reports as ButtonData;
+                                var invW = New as ButtonData;
+                                var bankT = Find as ButtonData;
+                                var salestaxPD = Delete as MenuItemData;
+                                var cst = Duplicate as ButtonData;
+                                var sr = Reverse as ButtonData;
+                                var scst = Memorize as ButtonData;
+                                var ppt = HideShowList as ButtonData;
+                                var tds = ExportGJE as ButtonData;
+
+                                if (purchO != null) purchO.Visibility = System.Windows.Visibility.Collapsed;
+                                if (invW != null) invW.Visibility = System.Windows.Visibility.Collapsed;
+                                if (bankT != null) bankT.Visibility = System.Windows.Visibility.Collapsed;
+                                if (salestaxPD != null) salestaxPD.Visibility = System.Windows.Visibility.Collapsed;
+                                if (cst != null) cst.Visibility = System.Windows.Visibility.Collapsed;
+                                if (sr != null) sr.Visibility = System.Windows.Visibility.Collapsed;
+                                if (scst != null) scst.Visibility = System.Windows.Visibility.Collapsed;
+                                if (ppt != null) ppt.Visibility = System.Windows.Visibility.Collapsed;
+                                if (tds != null) tds.Visibility = System.Windows.Visibility.Collapsed;
+                            }
+
+                            break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Update the button label
+        /// </summary>
+        /// <param name="visible"></param>
+        private void UpdateHideShowListBtnLabel(bool visible)
+        {
+            var hideShowBtn = HideShowList as ButtonData;
+
+            if (hideShowBtn != null)
+            {
+                if (visible)
+                {
+                    hideShowBtn.Label = StringResources.LabelHideShowListButton;
+                    hideShowBtn.LargeImage = new Uri("/QBFormNavBar;component/Resources/Images/rbn_hidelist_20.ico",
+                        UriKind.Relative);
+                }
+                else
+                {
+                    hideShowBtn.Label = StringResources.LabelShowListButton;
+                    hideShowBtn.LargeImage = new Uri("/QBFormNavBar;component/Resources/Images/rbn_showlist_20.ico",
+                        UriKind.Relative);
+                }
+            }
+        }
+    }
+}
