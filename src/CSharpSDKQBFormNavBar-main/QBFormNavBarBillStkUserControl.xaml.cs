@@ -2,7 +2,7 @@ using QBFormNavBar.ViewModel;
 using System.Windows;
 using System.Windows.Controls;
 using QBFormNavBar.Properties;
-using Microsoft.Windows.Controls.Ribbon;
+using System.Windows.Controls.Ribbon;
 
 namespace QBFormNavBar
 {

@@ -5,7 +5,7 @@ using System.Windows.Automation;
 using System.Windows.Controls;
 using QBFormNavBar.Properties;
 using ManagedCommon.Utils.Tracing;
-using Microsoft.Windows.Controls.Ribbon;
+using System.Windows.Controls.Ribbon;
 
 namespace QBFormNavBar
 {

@@ -1,5 +1,5 @@
 using ManagedCommon.Utils.Tracing;
-using Microsoft.Windows.Controls.Ribbon;
+using System.Windows.Controls.Ribbon;
 using QBFormNavBar.ViewModel;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,5 +1,5 @@
 using ManagedCommon.Utils.Tracing;
-using Microsoft.Windows.Controls.Ribbon;
+using System.Windows.Controls.Ribbon;
 using QBFormNavBar.Properties;
 using QBFormNavBar.ViewModel;
 using System.Windows;

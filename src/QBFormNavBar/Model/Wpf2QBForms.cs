@@ -174,5 +174,46 @@ namespace QBFormNavBar.Model
         {
             FormsFeaturesBridge.RibbonTabSelectionChanged();
         }
+
+        // report relates
+        public void HandleReportButtonBar(ulong controlId)
+        {
+            FormsFeaturesBridge.OnHandleReportRibbonButtonBar(controlId);
+        }
+
+        public void HandleReportMenuMsg(ulong controlId)
+        {
+            FormsFeaturesBridge.OnHandleReportRibbonMenuMsg(controlId);
+        }
+
+        public void HandleReportDateRange(ulong dateCrit)
+        {
+            FormsFeaturesBridge.OnHandleReportRibbonDateRange(dateCrit);
+        }
+
+        public void HandleReportFromDate(int day, int month, int year)
+        {
+            FormsFeaturesBridge.OnHandleReportRibbonFromDate(day, month, year);
+        }
+
+        public void HandleReportToDate(int day, int month, int year)
+        {
+            FormsFeaturesBridge.OnHandleReportRibbonToDate(day, month, year);
+        }
+
+        public void HandleReportShowColumns(ulong axis)
+        {
+            FormsFeaturesBridge.OnHandleReportRibbonShowColumns(axis);
+        }
+
+        public void HandleReportQuickControlBasis(ulong axis)
+        {
+            FormsFeaturesBridge.OnHandleReportRibbonQuickControlBasis(axis);
+        }
+
+        public void HandleReportQuickFilter(string filterName)
+        {
+            FormsFeaturesBridge.OnHandleReportQuickFilter(filterName);
+        }
     }
 }

@@ -16,57 +16,57 @@ namespace QBFormNavBar.ViewModel
 
         public ControlData BillFormPO
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyBillFormPOButton); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyBillFormPOButton); }
         }
 
         public ControlData PayBill
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyPayBillButton); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyPayBillButton); }
         }
 
         public ControlData PayBills
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyPayBillsButton); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyPayBillsButton); }
         }
 
         public ControlData RecvItems
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyCreateItemsRecieptButton); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyCreateItemsRecieptButton); }
         }
 
         public ControlData BillingSolution
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyIPDBillingSolution); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyIPDBillingSolution); }
         }
 
         public ControlData PrnStock
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyPrnStockButton); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyPrnStockButton); }
         }
 
         public ControlData ItemList
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyItemListingReport); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyItemListingReport); }
         }
 
         public ControlData OpenPurchanseOrderDetail
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyOpenPurchanseOrderDetail); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyOpenPurchanseOrderDetail); }
         }
 
         public ControlData VendorBalanceDetail
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyVendorBalanceDetail); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyVendorBalanceDetail); }
         }
 
         public ControlData UnpaidBillsDetail
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyUnpaidBillsDetail); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyUnpaidBillsDetail); }
         }
 
         public ControlData PurchasesByVendorDetail
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyPurchasesByVendorDetail); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyPurchasesByVendorDetail); }
         }
 
         #endregion

@@ -16,30 +16,30 @@ namespace QBFormNavBar.ViewModel
 
         public ControlData GiveRefundCM
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyGiveRefundCMButton); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyGiveRefundCMButton); }
         }
 
         public ControlData ApplyInvCM
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyApplyInvCMButton); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyApplyInvCMButton); }
         }
 
         public ControlData IPDRefundCredits
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyIPDRefundCreditsButton); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyIPDRefundCreditsButton); }
         }
 
         public ControlData OpenInvoices
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyOpenInvoicessButton); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyOpenInvoicessButton); }
         }
         public ControlData CustomerBalanceDetail
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyCustomerBalanceDetail); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyCustomerBalanceDetail); }
         }
         public ControlData ItemPriceList
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyItemPriceList); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyItemPriceList); }
         }
 
         #endregion

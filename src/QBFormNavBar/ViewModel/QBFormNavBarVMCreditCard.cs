@@ -16,37 +16,37 @@ namespace QBFormNavBar.ViewModel
 
         public ControlData DownloadCC
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyDownloadCCButton); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyDownloadCCButton); }
         }
 
         public ControlData EnterBills
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyEnterBillsButton); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyEnterBillsButton); }
         }
 
         public ControlData ReceiveItems
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyReceiveItemsButton); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyReceiveItemsButton); }
         }
 
         public ControlData IPDCCCharges
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyIPDCCChargesButton); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyIPDCCChargesButton); }
         }
 
         public ControlData LaunchBET
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyBETButtonItem); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyBETButtonItem); }
         }
 
         public ControlData ExpenseByVendorDetail
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyExpenseByVendorDetail); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyExpenseByVendorDetail); }
         }
 
         public ControlData PreviousReconciliation
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyPreviousReconciliation); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyPreviousReconciliation); }
         }
 
         #endregion

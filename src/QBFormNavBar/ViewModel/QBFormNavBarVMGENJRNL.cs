@@ -13,57 +13,57 @@ namespace QBFormNavBar.ViewModel
 
         public ControlData Reverse
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyReverseButton); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyReverseButton); }
         }
 
         public ControlData HideShowList
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyHideShowListButton); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyHideShowListButton); }
         }
 
         public ControlData ExportGJE
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyExportGJEMenuItem); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyExportGJEMenuItem); }
         }
 
         public ControlData AdJurnEntries
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyAdJurnEntriesButton); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyAdJurnEntriesButton); }
         }
 
         public ControlData Enteredentires
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyEntriesEnteredMenuItem); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyEntriesEnteredMenuItem); }
         }
 
         public ControlData Today
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyTodayMenuItem); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyTodayMenuItem); }
         }
 
         public ControlData LastMonth
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyLastMonthMenuItem); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyLastMonthMenuItem); }
         }
 
         public ControlData LastFiscalQuarter
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyLastFiscalQuarterMenuItem); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyLastFiscalQuarterMenuItem); }
         }
 
         public ControlData FiscalYearToDate
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyFiscalYeartoDateMenuItem); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyFiscalYeartoDateMenuItem); }
         }
 
         public ControlData AllEntries
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyAllEntriesMenuItem); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyAllEntriesMenuItem); }
         }
 
         public ControlData IPDJournalEntries
         {
-            get { return (ControlData)c.getControlDataObj(StringResources.KeyIPDJournalEntriesButton); }
+            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyIPDJournalEntriesButton); }
         }
 
         #endregion

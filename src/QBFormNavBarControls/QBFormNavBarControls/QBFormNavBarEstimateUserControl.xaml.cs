@@ -45,7 +45,7 @@ namespace QBFormNavBar
         #region  OnGotKeyboardFocusHandler()
         private void OnGotKeyboardFocusHandler(object sender, RoutedEventArgs e)
         {
-            Microsoft.Windows.Controls.Ribbon.RibbonTextBox textBox = sender as Microsoft.Windows.Controls.Ribbon.RibbonTextBox;
+            System.Windows.Controls.Ribbon.RibbonTextBox textBox = sender as System.Windows.Controls.Ribbon.RibbonTextBox;
             if (textBox.Name == "SearchTextBox")
             {
                 string addCommand = "qbw:EditingTxnRibbonTextBox?WhichTextBox=" + textBox.Name;
@@ -59,7 +59,7 @@ namespace QBFormNavBar
         #region OnLostKeyboardFocusHandler()
         private void OnLostKeyboardFocusHandler(object sender, RoutedEventArgs e)
         {
-            Microsoft.Windows.Controls.Ribbon.RibbonTextBox textBox = sender as Microsoft.Windows.Controls.Ribbon.RibbonTextBox;
+            System.Windows.Controls.Ribbon.RibbonTextBox textBox = sender as System.Windows.Controls.Ribbon.RibbonTextBox;
             if (textBox.Name == "SearchTextBox")
             {
                 string addCommand = "qbw:EditingTxnRibbonTextBox?WhichTextBox=" + textBox.Name;

@@ -12,7 +12,7 @@ namespace QBFormNavBar.ViewModel
         {
             get
             {
-                return getControlDataObj(Properties.StringResources.KeyFindCustOrInvButton);
+                return _ribbonControl.getControlDataObj(Properties.StringResources.KeyFindCustOrInvButton);
             }
         }
 
@@ -20,7 +20,7 @@ namespace QBFormNavBar.ViewModel
         {
             get
             {
-                return getControlDataObj(Properties.StringResources.KeyAutoApplyPaymentButton);
+                return _ribbonControl.getControlDataObj(Properties.StringResources.KeyAutoApplyPaymentButton);
             }
         }
 
@@ -28,7 +28,7 @@ namespace QBFormNavBar.ViewModel
         {
             get
             {
-                return getControlDataObj(Properties.StringResources.KeyDiscountsCreditsButton);
+                return _ribbonControl.getControlDataObj(Properties.StringResources.KeyDiscountsCreditsButton);
             }
         }
 
@@ -36,7 +36,7 @@ namespace QBFormNavBar.ViewModel
         {
             get
             {
-                return getControlDataObj(Properties.StringResources.KeyPrintCreditMemo);
+                return _ribbonControl.getControlDataObj(Properties.StringResources.KeyPrintCreditMemo);
             }
         }
 
@@ -44,7 +44,7 @@ namespace QBFormNavBar.ViewModel
         {
             get
             {
-                return getControlDataObj(Properties.StringResources.KeyTxnHistoryOlbAppPayMenuItem);
+                return _ribbonControl.getControlDataObj(Properties.StringResources.KeyTxnHistoryOlbAppPayMenuItem);
             }
         }
 
@@ -52,7 +52,7 @@ namespace QBFormNavBar.ViewModel
         {
             get
             {
-                return getControlDataObj(Properties.StringResources.KeyOnlinePayReceiptOlbAppPayMenuItem);
+                return _ribbonControl.getControlDataObj(Properties.StringResources.KeyOnlinePayReceiptOlbAppPayMenuItem);
             }
         }
 
@@ -60,7 +60,7 @@ namespace QBFormNavBar.ViewModel
         {
             get
             {
-                return getControlDataObj(Properties.StringResources.KeyEnablePaymentButton);
+                return _ribbonControl.getControlDataObj(Properties.StringResources.KeyEnablePaymentButton);
             }
         }
         #endregion
@@ -243,7 +243,7 @@ namespace QBFormNavBar.ViewModel
         {
             get
             {
-                return getControlDataObj(Properties.StringResources.KeyOrderChecksButton);
+                return _ribbonControl.getControlDataObj(Properties.StringResources.KeyOrderChecksButton);
             }
         }
 
@@ -251,7 +251,7 @@ namespace QBFormNavBar.ViewModel
         {
             get
             {
-                return getControlDataObj(Properties.StringResources.KeyReorderReminderButton);
+                return _ribbonControl.getControlDataObj(Properties.StringResources.KeyReorderReminderButton);
             }
         }
 
@@ -453,7 +453,7 @@ namespace QBFormNavBar.ViewModel
         {
             get
             {
-                return getControlDataObj(Properties.StringResources.KeyAddtimecost);
+                return _ribbonControl.getControlDataObj(Properties.StringResources.KeyAddtimecost);
             }
         }
         #endregion Button Properties ends
@@ -489,7 +489,7 @@ namespace QBFormNavBar.ViewModel
         {
             get
             {
-                return getControlDataObj(Properties.StringResources.KeyEnterBillsButton);
+                return _ribbonControl.getControlDataObj(Properties.StringResources.KeyEnterBillsButton);
             }
 
         }
@@ -497,7 +497,7 @@ namespace QBFormNavBar.ViewModel
         {
             get
             {
-                return getControlDataObj(Properties.StringResources.KeyCreateItemsRecieptButton);
+                return _ribbonControl.getControlDataObj(Properties.StringResources.KeyCreateItemsRecieptButton);
             }
 
         }
@@ -505,7 +505,7 @@ namespace QBFormNavBar.ViewModel
         {
             get
             {
-                return getControlDataObj(Properties.StringResources.KeySelectItemsRecieptButton);
+                return _ribbonControl.getControlDataObj(Properties.StringResources.KeySelectItemsRecieptButton);
             }
 
         }
@@ -513,7 +513,7 @@ namespace QBFormNavBar.ViewModel
         {
             get
             {
-                return getControlDataObj(Properties.StringResources.KeyItemListButton);
+                return _ribbonControl.getControlDataObj(Properties.StringResources.KeyItemListButton);
             }
 
         }
@@ -522,7 +522,7 @@ namespace QBFormNavBar.ViewModel
         {
             get
             {
-                return getControlDataObj(Properties.StringResources.KeyOpenPOButton);
+                return _ribbonControl.getControlDataObj(Properties.StringResources.KeyOpenPOButton);
             }
 
         }
@@ -530,7 +530,7 @@ namespace QBFormNavBar.ViewModel
         {
             get
             {
-                return getControlDataObj(Properties.StringResources.KeyOpenPOByJobButton);
+                return _ribbonControl.getControlDataObj(Properties.StringResources.KeyOpenPOByJobButton);
             }
 
         }
@@ -539,7 +539,7 @@ namespace QBFormNavBar.ViewModel
         {
             get
             {
-                return getControlDataObj(Properties.StringResources.KeyPurchaseByItemDetailButton);
+                return _ribbonControl.getControlDataObj(Properties.StringResources.KeyPurchaseByItemDetailButton);
             }
 
         }
@@ -548,7 +548,7 @@ namespace QBFormNavBar.ViewModel
         {
             get
             {
-                return getControlDataObj(Properties.StringResources.KeyIPDPOButton);
+                return _ribbonControl.getControlDataObj(Properties.StringResources.KeyIPDPOButton);
             }
 
         }
@@ -557,7 +557,7 @@ namespace QBFormNavBar.ViewModel
         {
             get
             {
-                return getControlDataObj(Properties.StringResources.KeyItemListingReport);
+                return _ribbonControl.getControlDataObj(Properties.StringResources.KeyItemListingReport);
             }
 
         }
@@ -565,7 +565,7 @@ namespace QBFormNavBar.ViewModel
         {
             get
             {
-                return getControlDataObj(Properties.StringResources.KeyPurchasesByVendorDetail);
+                return _ribbonControl.getControlDataObj(Properties.StringResources.KeyPurchasesByVendorDetail);
             }
 
         }
@@ -672,7 +672,7 @@ namespace QBFormNavBar.ViewModel
         {
             get
             {
-                return getControlDataObj(Properties.StringResources.KeyEnterBillButton);
+                return _ribbonControl.getControlDataObj(Properties.StringResources.KeyEnterBillButton);
             }
 
         }
@@ -680,7 +680,7 @@ namespace QBFormNavBar.ViewModel
         {
             get
             {
-                return getControlDataObj(Properties.StringResources.KeyIPDReceiveItemButton);
+                return _ribbonControl.getControlDataObj(Properties.StringResources.KeyIPDReceiveItemButton);
             }
 
         }
@@ -692,7 +692,7 @@ namespace QBFormNavBar.ViewModel
         {
             get
             {
-                return getControlDataObj(Properties.StringResources.KeyPrnStockButton);
+                return _ribbonControl.getControlDataObj(Properties.StringResources.KeyPrnStockButton);
             }
 
         }

@@ -6,7 +6,7 @@ using System.Windows.Media;
 using System;
 using ManagedCommon.Utils;
 using QBFormNavBar.ViewModel.Report;
-using Microsoft.Windows.Controls.Ribbon;
+using System.Windows.Controls.Ribbon;
 
 namespace QBFormNavBar.ReportRibbon.View
 {

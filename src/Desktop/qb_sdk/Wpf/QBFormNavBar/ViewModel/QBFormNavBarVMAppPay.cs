@@ -21,7 +21,7 @@ namespace QBFormNavBar.ViewModel
 			get
 			{
 				QBFormNavBar.Model.ControlData CreateInvoices;
-				CreateInvoices = c.getControlDataObj(QBFormNavBar.Properties.StringResources.KeyCreateInvoicessButton); 
+				CreateInvoices = _ribbonControl.getControlDataObj(QBFormNavBar.Properties.StringResources.KeyCreateInvoicessButton); 
 				return CreateInvoices; 
 			}
 		} 
@@ -30,7 +30,7 @@ namespace QBFormNavBar.ViewModel
 			get
 			{
 				QBFormNavBar.Model.ControlData OpenInvoices;
-				OpenInvoices = c.getControlDataObj(QBFormNavBar.Properties. StringResources.KeyOpenInvoicessButton); 
+				OpenInvoices = _ribbonControl.getControlDataObj(QBFormNavBar.Properties. StringResources.KeyOpenInvoicessButton); 
 				return OpenInvoices; 
 			}
 		} 
@@ -39,7 +39,7 @@ namespace QBFormNavBar.ViewModel
 			get
 			{
 				QBFormNavBar.Model.ControlData FindCustOrInv;
-				FindCustOrInv = c.getControlDataObj(QBFormNavBar.Properties. StringResources.KeyFindCustOrInvButton); 
+				FindCustOrInv = _ribbonControl.getControlDataObj(QBFormNavBar.Properties. StringResources.KeyFindCustOrInvButton); 
 				return FindCustOrInv; 
 			}
 		} 
@@ -48,7 +48,7 @@ namespace QBFormNavBar.ViewModel
 			get
 			{
 				QBFormNavBar.Model.ControlData AutoApplyPayment;
-				AutoApplyPayment = c.getControlDataObj(QBFormNavBar.Properties. StringResources.KeyAutoApplyPaymentButton); 
+				AutoApplyPayment = _ribbonControl.getControlDataObj(QBFormNavBar.Properties. StringResources.KeyAutoApplyPaymentButton); 
 				return AutoApplyPayment; 
 			}
 		} 
@@ -57,7 +57,7 @@ namespace QBFormNavBar.ViewModel
 			get
 			{
 				QBFormNavBar.Model.ControlData DiscountsCredits;
-				DiscountsCredits = c.getControlDataObj(QBFormNavBar.Properties. StringResources.KeyDiscountsCreditsButton); 
+				DiscountsCredits = _ribbonControl.getControlDataObj(QBFormNavBar.Properties. StringResources.KeyDiscountsCreditsButton); 
 				return DiscountsCredits; 
 			}
 		} 
@@ -66,7 +66,7 @@ namespace QBFormNavBar.ViewModel
 			get
 			{
 				QBFormNavBar.Model.ControlData PrnCrMemo;
-				PrnCrMemo = c.getControlDataObj(QBFormNavBar.Properties. StringResources.KeyPrintCreditMemo); 
+				PrnCrMemo = _ribbonControl.getControlDataObj(QBFormNavBar.Properties. StringResources.KeyPrintCreditMemo); 
 				return PrnCrMemo; 
 			}
 		} 
@@ -75,7 +75,7 @@ namespace QBFormNavBar.ViewModel
 			get
 			{
 				QBFormNavBar.Model.ControlData EnablePayment;
-				EnablePayment = c.getControlDataObj(QBFormNavBar.Properties. StringResources.KeyEnablePaymentButton); 
+				EnablePayment = _ribbonControl.getControlDataObj(QBFormNavBar.Properties. StringResources.KeyEnablePaymentButton); 
 				return EnablePayment; 
 			}
 		} 
@@ -84,7 +84,7 @@ namespace QBFormNavBar.ViewModel
 			get
 			{
 				QBFormNavBar.Model.ControlData BounceCheck;
-				BounceCheck = c.getControlDataObj(QBFormNavBar.Properties. StringResources.KeyBounceCheckButton); 
+				BounceCheck = _ribbonControl.getControlDataObj(QBFormNavBar.Properties. StringResources.KeyBounceCheckButton); 
 				return BounceCheck; 
 			}
 		} 
@@ -93,7 +93,7 @@ namespace QBFormNavBar.ViewModel
 			get
 			{
 				QBFormNavBar.Model.ControlData IPDSpotRP;
-				IPDSpotRP = c.getControlDataObj(QBFormNavBar.Properties. StringResources.KeyIPDSpotRP); 
+				IPDSpotRP = _ribbonControl.getControlDataObj(QBFormNavBar.Properties. StringResources.KeyIPDSpotRP); 
 				return IPDSpotRP; 
 			}
 		} 
@@ -103,7 +103,7 @@ namespace QBFormNavBar.ViewModel
 			get
 			{
 				QBFormNavBar.Model.ControlData CustomerBalanceDetail;
-				CustomerBalanceDetail = c.getControlDataObj(QBFormNavBar.Properties. StringResources.KeyCustomerBalanceDetail); 
+				CustomerBalanceDetail = _ribbonControl.getControlDataObj(QBFormNavBar.Properties. StringResources.KeyCustomerBalanceDetail); 
 				return CustomerBalanceDetail; 
 			}
 		}
@@ -113,7 +113,7 @@ namespace QBFormNavBar.ViewModel
 			get
 			{
 				QBFormNavBar.Model.ControlData SalesByItemDetail;
-				SalesByItemDetail = c.getControlDataObj(QBFormNavBar.Properties. StringResources.KeySalesByItemDetail); 
+				SalesByItemDetail = _ribbonControl.getControlDataObj(QBFormNavBar.Properties. StringResources.KeySalesByItemDetail); 
 				return SalesByItemDetail; 
 			}
 		}
@@ -123,7 +123,7 @@ namespace QBFormNavBar.ViewModel
 			get
 			{
 				QBFormNavBar.Model.ControlData ItemPriceList;
-				ItemPriceList = c.getControlDataObj(QBFormNavBar.Properties. StringResources.KeyItemPriceList); 
+				ItemPriceList = _ribbonControl.getControlDataObj(QBFormNavBar.Properties. StringResources.KeyItemPriceList); 
 				return ItemPriceList; 
 			}
 		}
