@@ -368,6 +368,46 @@ namespace QBFormNavBar.Model
                 ToolTipTitle = StringResources.LabelPaySnapshotButton,
                 ToolTipDescription = StringResources.IPDPaySnapshotTooltip
             };
+            _dataCollection[StringResources.KeyScanChecksButton] = new ButtonData
+            {
+                Label = StringResources.LabelScanChecksButton,
+                LargeImage = new Uri("/QBFormNavBar;component/Resources/Images/rbn_IPD_AddCheckScanning.ico", UriKind.Relative),
+                Type = ControlType.QBCmd,
+                CmdValue = "qbw:scanchecks",
+                Connect2Bridge = ProxyToQBForms,
+                ToolTipTitle = StringResources.LabelScanChecksButton,
+                ToolTipDescription = StringResources.IPDScanChecksButtonTooltip
+            };
+            _dataCollection[StringResources.KeySetupRecPayButton] = new ButtonData
+            {
+                Label = StringResources.LabelSetupRecPayButton,
+                LargeImage = new Uri("/QBFormNavBar;component/Resources/Images/rbn_processpayment_20.ico", UriKind.Relative),
+                Type = ControlType.QBCmd,
+                CmdValue = "qbw:recurringpayments",
+                Connect2Bridge = ProxyToQBForms,
+                ToolTipTitle = StringResources.LabelSetupRecPayButton,
+                ToolTipDescription = StringResources.IPDSetupRecPaymentsTooltip
+            };
+            _dataCollection[StringResources.KeyAuthCaptureButton] = new ButtonData
+            {
+                Label = StringResources.LabelAuthCaptureButton,
+                LargeImage = new Uri("/QBFormNavBar;component/Resources/Images/rbn_AuthorizeReceipt_20.ico", UriKind.Relative),
+                Type = ControlType.QBCmd,
+                CmdValue = "qbw:authorizecapture",
+                Connect2Bridge = ProxyToQBForms,
+                ToolTipTitle = StringResources.LabelAuthCaptureButton,
+                ToolTipDescription = StringResources.IPDAuthCaptureTooltip
+            };
+            _dataCollection[StringResources.KeySetupRecurringPaymentButton] = new ButtonData
+            {
+                Label = StringResources.LabelSetupRecurringPaymentsButton,
+                LargeImage = new Uri("/QBFormNavBar;component/Resources/Images/rbn_processpayment_20.ico", UriKind.Relative),
+                Type = ControlType.QBCmd,
+                CmdValue = "qbw:setuprecurringpayment",
+                Connect2Bridge = ProxyToQBForms,
+                ToolTipTitle = StringResources.LabelSetupRecurringPaymentsButton,
+                ToolTipDescription = StringResources.SetupRecurringPaymentTooltip
+            };
 
             // Form design
             _dataCollection[StringResources.KeyCustomizationDesign] = new MenuItemData

@@ -1,6 +1,6 @@
 namespace QBFormNavBar.Model
 {
-    class SORibbonControl : BaseRibbonControl
+    public class SORibbonControl : BaseRibbonControl
     {
         public SORibbonControl(CommonControls ctrlObj) : base(ctrlObj)
         {

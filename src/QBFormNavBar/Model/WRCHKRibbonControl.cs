@@ -1,6 +1,6 @@
 namespace QBFormNavBar.Model
 {
-    class WRCHKRibbonControl : BaseRibbonControl
+    public class WRCHKRibbonControl : BaseRibbonControl
     {
         public WRCHKRibbonControl(CommonControls val) : base(val)
         {            

@@ -4,7 +4,7 @@ using static QBFormNavBar.Properties.StringResources;
 
 namespace QBFormNavBar.Model
 {
-    class BillStkRibbonControl : BaseRibbonControl
+    public class BillStkRibbonControl : BaseRibbonControl
     {
         public BillStkRibbonControl(CommonControls ctrlObj) : base(ctrlObj)
         {
@@ -17,6 +17,16 @@ namespace QBFormNavBar.Model
 				Connect2Bridge = ProxyToQBForms,
 				ToolTipTitle = LabelPayBillButton,
 				ToolTipDescription = PayBillButtonTooltip
+			};
+			_dataCollection[KeyBillFormPOButton] = new ButtonData
+			{
+				Label = LabelBillFormPOButton,
+				LargeImage = new Uri("/QBFormNavBar;component/Resources/Images/rbn_selectpo_20.ico", UriKind.Relative),
+				Type = ControlType.PTxnBtn,
+				CmdValue = KeyBillFormPOButton,
+				Connect2Bridge = ProxyToQBForms,
+				ToolTipTitle = LabelBillFormPOButton,
+				ToolTipDescription = SelectPOForEnterBillTooltip
 			};
 			_dataCollection[KeyPayBillsButton] = new ButtonData
 			{
