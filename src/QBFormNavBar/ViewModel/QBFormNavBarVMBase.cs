@@ -234,6 +234,101 @@ namespace QBFormNavBar.ViewModel
             get { return _ribbonControl.getControlDataObj(StringResources.KeySetupRecurringPaymentButton); }
         }
 
+        public ControlData Previous
+        {
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyPreviousButton); }
+        }
+
+        public ControlData Next
+        {
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyNextButton); }
+        }
+
+        public ControlData Save
+        {
+            get { return _ribbonControl.getControlDataObj(StringResources.KeySaveButton); }
+        }
+
+        public ControlData SavePDF
+        {
+            get { return _ribbonControl.getControlDataObj(StringResources.KeySavePDFButton); }
+        }
+
+        public ControlData Preview
+        {
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyPreviewButton); }
+        }
+
+        public ControlData Email
+        {
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyEmailButton); }
+        }
+
+        public ControlData EmailWithFiles
+        {
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyEmailInvNfilesButton); }
+        }
+
+        public ControlData EmailBatch
+        {
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyEmailBatchButton); }
+        }
+
+        public ControlData Attach
+        {
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyAttachButton); }
+        }
+
+        public ControlData QuickReport
+        {
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyQuickRptButton); }
+        }
+
+        public ControlData TxnJournal
+        {
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyTxnJrnlButton); }
+        }
+
+        public ControlData TxnHistory
+        {
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyTxnHistButton); }
+        }
+
+        public ControlData CustomizeTemplates
+        {
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyCustomizeTemplatesButton); }
+        }
+
+        public ControlData Search
+        {
+            get { return _ribbonControl.getControlDataObj(StringResources.KeySearchButton); }
+        }
+
+        public ControlData SearchFound
+        {
+            get { return _ribbonControl.getControlDataObj(StringResources.KeySearchFoundText); }
+        }
+
+        public ControlData SearchPrevMatchedLine
+        {
+            get { return _ribbonControl.getControlDataObj(StringResources.KeySearchPrevMatchedLineButton); }
+        }
+
+        public ControlData SearchNextMatchedLine
+        {
+            get { return _ribbonControl.getControlDataObj(StringResources.KeySearchNextMatchedLineButton); }
+        }
+
+        public ControlData Format
+        {
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyFormatTab); }
+        }
+
+        public ControlData SearchTab
+        {
+            get { return _ribbonControl.getControlDataObj(StringResources.KeySearchTab); }
+        }
+
         #endregion
 
         public bool IsAccntCopy()
@@ -246,9 +341,8 @@ namespace QBFormNavBar.ViewModel
         /// </summary>
         public void ShowAttachFilesMenuItem()
         {
-            ControlData emailWithFiles = _ribbonControl.getControlDataObj(StringResources.KeyEmailInvNfilesButton);
-            if (emailWithFiles != null)
-                emailWithFiles.IsEnabled = FormsFeaturesBridge.GetHasAttachments();
+            if (EmailWithFiles != null)
+                EmailWithFiles.IsEnabled = FormsFeaturesBridge.GetHasAttachments();
         }
 
         /// <summary>
@@ -273,24 +367,18 @@ namespace QBFormNavBar.ViewModel
                 if (s.Length > 0 && itemPair.Length == 2)
                 {
                     short value = Int16.Parse(itemPair[1]);
-                    ControlData ctrl;
                     switch (itemPair[0])
                     {
                         case "prev":
-                            ctrl = _ribbonControl.getControlDataObj(StringResources.KeyPreviousButton);
-                            if (ctrl != null) ctrl.IsEnabled = value != 0;
+                            if (Previous != null) Previous.IsEnabled = value != 0;
                             break;
                         case "next":
-                            ctrl = _ribbonControl.getControlDataObj(StringResources.KeyNextButton);
-                            if (ctrl != null) ctrl.IsEnabled = value != 0;
+                            if (Next != null) Next.IsEnabled = value != 0;
                             break;
                         case "searchfound":
-                            ctrl = _ribbonControl.getControlDataObj(StringResources.KeySearchFoundText);
-                            if (ctrl != null) ctrl.Label = value + StringResources.LabelSearchFound;
-                            ctrl = _ribbonControl.getControlDataObj(StringResources.KeySearchPrevMatchedLineButton);
-                            if (ctrl != null) ctrl.IsEnabled = value > 0;
-                            ctrl = _ribbonControl.getControlDataObj(StringResources.KeySearchNextMatchedLineButton);
-                            if (ctrl != null) ctrl.IsEnabled = value > 0;
+                            if (SearchFound != null) SearchFound.Label = value + StringResources.LabelSearchFound;
+                            if (SearchPrevMatchedLine != null) SearchPrevMatchedLine.IsEnabled = value > 0;
+                            if (SearchNextMatchedLine != null) SearchNextMatchedLine.IsEnabled = value > 0;
                             break;
                     }
                 }
