@@ -158,6 +158,7 @@ namespace QBFormNavBar.Model
         private void CustomizeBaseObjs()
         {
             ((MenuItemData)_dataCollection[KeyPrintButton]).Header = LabelPrintAppPayMenuItem;
+            ((MenuItemData)_dataCollection[KeyEmailButton]).Header = LabelEmailButton;
             ((MenuItemData)_dataCollection[KeyEmailInvNfilesButton]).Header = LabelEmailPaymentNfilesMenuItem;
             ((MenuItemData)_dataCollection[KeyEmailButton]).ToolTipDescription = EmailPaymentTooltip;
             ((MenuItemData)_dataCollection[KeyEmailInvNfilesButton]).ToolTipDescription = EmailPaymentNfilesTooltip;

@@ -80,6 +80,7 @@ namespace QBFormNavBar.Model
             ((ButtonData)_dataCollection[KeyNextButton]).ToolTipDescription = NextButtonCCTooltip;
             ((ButtonData)_dataCollection[KeyFindButton]).ToolTipDescription = FindButtonCCTooltip;
             ((ButtonData)_dataCollection[KeyNewButton]).ToolTipDescription = NewCCTooltip;
+            ((MenuItemData)_dataCollection[KeySaveButton]).Header = LabelSaveButton;
             ((MenuItemData)_dataCollection[KeySavePDFButton]).ToolTipDescription = SaveAsPDFCCButtonTooltip;
             ((ButtonData)_dataCollection[KeyDuplicateButton]).ToolTipDescription = CopyCCTooltip;
             ((ButtonData)_dataCollection[KeyMemorizeButton]).ToolTipDescription = MemorizeCCTooltip;

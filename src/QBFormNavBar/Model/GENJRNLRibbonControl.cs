@@ -118,6 +118,7 @@ namespace QBFormNavBar.Model
             ((ButtonData)_dataCollection[KeyNextButton]).ToolTipDescription = NextButtonJournalEntryTooltip;
             ((ButtonData)_dataCollection[KeyFindButton]).ToolTipDescription = FindJournalEntryButtonTooltip;
             ((ButtonData)_dataCollection[KeyNewButton]).ToolTipDescription = NewJournalEntryTooltip;
+            ((MenuItemData)_dataCollection[KeySaveButton]).Header = LabelSaveButton;
             ((MenuItemData)_dataCollection[KeySavePDFButton]).ToolTipDescription = SaveAsPDFJournalEntryButtonTooltip;
             ((ButtonData)_dataCollection[KeyDuplicateButton]).ToolTipDescription = CopyJournalEntryTooltip;
             ((ButtonData)_dataCollection[KeyMemorizeButton]).ToolTipDescription = MemorizeJournalEntryTooltip;

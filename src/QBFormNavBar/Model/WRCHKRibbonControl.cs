@@ -26,6 +26,7 @@ namespace QBFormNavBar.Model
         {
             ((MenuItemData)_dataCollection[Properties.StringResources.KeyDeleteButton]).Header = Properties.StringResources.LabelDeleteCheckMenuItem;
             ((MenuItemData)_dataCollection[Properties.StringResources.KeyPrintButton]).Header = Properties.StringResources.LabelPrintWRCHkMenuItem;
+            ((MenuItemData)_dataCollection[Properties.StringResources.KeySaveButton]).Header = Properties.StringResources.LabelSaveButton;
             ((ButtonData)_dataCollection[Properties.StringResources.KeySelectPOButton]).ToolTipDescription = Properties.StringResources.SelectPOForCheckTooltip;
             ((ButtonData)_dataCollection[Properties.StringResources.KeyEnterTimeButton]).ToolTipDescription = Properties.StringResources.EnterTimeTooltip;
             ((ButtonData)_dataCollection[Properties.StringResources.KeyReCalcButton]).ToolTipDescription = Properties.StringResources.RecalculateButtonForCheckTooltip;
