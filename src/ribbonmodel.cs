@@ -448,7 +448,7 @@ namespace QBFormNavBar.Model
             try
             {
                 var x = new XmlSerializer(typeof(IPDDATA));
-                Stream stream = new MemoryStream(Encoding.ASCII.GetBytes(ipdDataStr));
+                Stream stream = new MemoryStream(Encoding.UTF8.GetBytes(ipdDataStr));
                 var ipdData = (IPDDATA)x.Deserialize(stream);
                 foreach (var buttonContext in ipdData.ButtonContexts)
                 {
