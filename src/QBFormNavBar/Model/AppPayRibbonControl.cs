@@ -160,15 +160,15 @@ namespace QBFormNavBar.Model
             ((MenuItemData)_dataCollection[KeyPrintButton]).Header = LabelPrintAppPayMenuItem;
             ((MenuItemData)_dataCollection[KeyEmailButton]).Header = LabelEmailButton;
             ((MenuItemData)_dataCollection[KeyEmailInvNfilesButton]).Header = LabelEmailPaymentNfilesMenuItem;
-            ((MenuItemData)_dataCollection[KeyEmailButton]).ToolTipDescription = EmailPaymentTooltip;
-            ((MenuItemData)_dataCollection[KeyEmailInvNfilesButton]).ToolTipDescription = EmailPaymentNfilesTooltip;
-            ((MenuItemData)_dataCollection[KeyEmailBatchButton]).ToolTipDescription = BatchEmailPaymentsTooltip;
-            ((CheckBoxData)_dataCollection[KeyEmailLaterChkBox]).ToolTipDescription = EmailLaterPaymentTooltip;
-            ((ButtonData)_dataCollection[KeyQuickRptButton]).ToolTipDescription = QuickReportPaymentTooltip;
-            ((ButtonData)_dataCollection[KeyTxnJrnlButton]).ToolTipDescription = TxnJournalPaymentTooltip;
-            ((ButtonData)_dataCollection[KeyQuickRptButton]).TrackId = 61u;
-            ((ButtonData)_dataCollection[KeyTxnHistButton]).TrackId = 62u;
-            ((ButtonData)_dataCollection[KeyTxnJrnlButton]).TrackId = 63u;
+            _dataCollection[KeyEmailButton].ToolTipDescription = EmailPaymentTooltip;
+            _dataCollection[KeyEmailInvNfilesButton].ToolTipDescription = EmailPaymentNfilesTooltip;
+            _dataCollection[KeyEmailBatchButton].ToolTipDescription = BatchEmailPaymentsTooltip;
+            _dataCollection[KeyEmailLaterChkBox].ToolTipDescription = EmailLaterPaymentTooltip;
+            _dataCollection[KeyQuickRptButton].ToolTipDescription = QuickReportPaymentTooltip;
+            _dataCollection[KeyTxnJrnlButton].ToolTipDescription = TxnJournalPaymentTooltip;
+            _dataCollection[KeyQuickRptButton].TrackId = 61u;
+            _dataCollection[KeyTxnHistButton].TrackId = 62u;
+            _dataCollection[KeyTxnJrnlButton].TrackId = 63u;
         }
     }
 }

@@ -113,14 +113,14 @@ namespace QBFormNavBar.Model
 		}
         private void CustomizeBaseObjs()
         {
-			((ButtonData)_dataCollection[KeyCreateItemsRecieptButton]).Label = LabelRecvItemsButton;
-			((MenuItemData)_dataCollection[KeyVoidButton]).ToolTipDescription = BillVoidButtonTooltip;
-			((ButtonData)_dataCollection[KeyQuickRptButton]).ToolTipDescription = BillQuickReportTooltip;
-			((ButtonData)_dataCollection[KeyTxnJrnlButton]).ToolTipDescription = BillTransactionJournalTooltip;
-			((MenuItemData)_dataCollection[KeyPrintButton]).ToolTipDescription = PrintBillorCheckTooltip;
-			((ButtonData)_dataCollection[KeyQuickRptButton]).TrackId = 81u;
-			((ButtonData)_dataCollection[KeyTxnHistButton]).TrackId = 82u;
-			((ButtonData)_dataCollection[KeyTxnJrnlButton]).TrackId = 83u;
+			_dataCollection[KeyCreateItemsRecieptButton].Label = LabelRecvItemsButton;
+			_dataCollection[KeyVoidButton].ToolTipDescription = BillVoidButtonTooltip;
+			_dataCollection[KeyQuickRptButton].ToolTipDescription = BillQuickReportTooltip;
+			_dataCollection[KeyTxnJrnlButton].ToolTipDescription = BillTransactionJournalTooltip;
+			_dataCollection[KeyPrintButton].ToolTipDescription = PrintBillorCheckTooltip;
+			_dataCollection[KeyQuickRptButton].TrackId = 81u;
+			_dataCollection[KeyTxnHistButton].TrackId = 82u;
+			_dataCollection[KeyTxnJrnlButton].TrackId = 83u;
 		}
 	}
 }

@@ -76,23 +76,23 @@ namespace QBFormNavBar.Model
 
         private void CustomizeBaseObjs()
         {
-            ((ButtonData)_dataCollection[KeyPreviousButton]).ToolTipDescription = PrevButtonCreditCardChargeTooltip;
-            ((ButtonData)_dataCollection[KeyNextButton]).ToolTipDescription = NextButtonCCTooltip;
-            ((ButtonData)_dataCollection[KeyFindButton]).ToolTipDescription = FindButtonCCTooltip;
-            ((ButtonData)_dataCollection[KeyNewButton]).ToolTipDescription = NewCCTooltip;
+            _dataCollection[KeyPreviousButton].ToolTipDescription = PrevButtonCreditCardChargeTooltip;
+            _dataCollection[KeyNextButton].ToolTipDescription = NextButtonCCTooltip;
+            _dataCollection[KeyFindButton].ToolTipDescription = FindButtonCCTooltip;
+            _dataCollection[KeyNewButton].ToolTipDescription = NewCCTooltip;
             ((MenuItemData)_dataCollection[KeySaveButton]).Header = LabelSaveButton;
-            ((MenuItemData)_dataCollection[KeySavePDFButton]).ToolTipDescription = SaveAsPDFCCButtonTooltip;
-            ((ButtonData)_dataCollection[KeyDuplicateButton]).ToolTipDescription = CopyCCTooltip;
-            ((ButtonData)_dataCollection[KeyMemorizeButton]).ToolTipDescription = MemorizeCCTooltip;
-            ((MenuItemData)_dataCollection[KeyPreviewButton]).ToolTipDescription = PreviewCCButtonTooltip;
-            ((MenuItemData)_dataCollection[KeyPrintButton]).ToolTipDescription = PrintCCTooltip;
-            ((ButtonData)_dataCollection[KeyQuickRptButton]).ToolTipDescription = QuickReportCreditCardChargeTooltip;
-            ((ButtonData)_dataCollection[KeyTxnHistButton]).ToolTipDescription = TransactionHistoryCCTooltip;
-            ((ButtonData)_dataCollection[KeyTxnJrnlButton]).ToolTipDescription = TxnJournalCCTooltip;
-            ((ButtonData)_dataCollection[KeyAttachButton]).ToolTipDescription = AttachCCTooltip;
-            ((ButtonData)_dataCollection[KeyQuickRptButton]).TrackId = 101u;
-            ((ButtonData)_dataCollection[KeyTxnHistButton]).TrackId = 102u;
-            ((ButtonData)_dataCollection[KeyTxnJrnlButton]).TrackId = 103u;
+            _dataCollection[KeySavePDFButton].ToolTipDescription = SaveAsPDFCCButtonTooltip;
+            _dataCollection[KeyDuplicateButton].ToolTipDescription = CopyCCTooltip;
+            _dataCollection[KeyMemorizeButton].ToolTipDescription = MemorizeCCTooltip;
+            _dataCollection[KeyPreviewButton].ToolTipDescription = PreviewCCButtonTooltip;
+            _dataCollection[KeyPrintButton].ToolTipDescription = PrintCCTooltip;
+            _dataCollection[KeyQuickRptButton].ToolTipDescription = QuickReportCreditCardChargeTooltip;
+            _dataCollection[KeyTxnHistButton].ToolTipDescription = TransactionHistoryCCTooltip;
+            _dataCollection[KeyTxnJrnlButton].ToolTipDescription = TxnJournalCCTooltip;
+            _dataCollection[KeyAttachButton].ToolTipDescription = AttachCCTooltip;
+            _dataCollection[KeyQuickRptButton].TrackId = 101u;
+            _dataCollection[KeyTxnHistButton].TrackId = 102u;
+            _dataCollection[KeyTxnJrnlButton].TrackId = 103u;
         }
     }
 }

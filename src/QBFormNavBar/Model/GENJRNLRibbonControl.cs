@@ -114,19 +114,19 @@ namespace QBFormNavBar.Model
 
         private void CustomizeBaseObjs()
         {
-            ((ButtonData)_dataCollection[KeyPreviousButton]).ToolTipDescription = PrevButtonJournalEntryTooltip;
-            ((ButtonData)_dataCollection[KeyNextButton]).ToolTipDescription = NextButtonJournalEntryTooltip;
-            ((ButtonData)_dataCollection[KeyFindButton]).ToolTipDescription = FindJournalEntryButtonTooltip;
-            ((ButtonData)_dataCollection[KeyNewButton]).ToolTipDescription = NewJournalEntryTooltip;
+            _dataCollection[KeyPreviousButton].ToolTipDescription = PrevButtonJournalEntryTooltip;
+            _dataCollection[KeyNextButton].ToolTipDescription = NextButtonJournalEntryTooltip;
+            _dataCollection[KeyFindButton].ToolTipDescription = FindJournalEntryButtonTooltip;
+            _dataCollection[KeyNewButton].ToolTipDescription = NewJournalEntryTooltip;
             ((MenuItemData)_dataCollection[KeySaveButton]).Header = LabelSaveButton;
-            ((MenuItemData)_dataCollection[KeySavePDFButton]).ToolTipDescription = SaveAsPDFJournalEntryButtonTooltip;
-            ((ButtonData)_dataCollection[KeyDuplicateButton]).ToolTipDescription = CopyJournalEntryTooltip;
-            ((ButtonData)_dataCollection[KeyMemorizeButton]).ToolTipDescription = MemorizeJournalEntryTooltip;
-            ((MenuItemData)_dataCollection[KeyPreviewButton]).ToolTipDescription = PreviewJournalEntryButtonTooltip;
-            ((MenuItemData)_dataCollection[KeyPrintButton]).ToolTipDescription = PrintJournalEntryTooltip;
-            ((ButtonData)_dataCollection[KeyQuickRptButton]).TrackId = 121u;
-            ((ButtonData)_dataCollection[KeyTxnHistButton]).TrackId = 122u;
-            ((ButtonData)_dataCollection[KeyTxnJrnlButton]).TrackId = 123u;
+            _dataCollection[KeySavePDFButton].ToolTipDescription = SaveAsPDFJournalEntryButtonTooltip;
+            _dataCollection[KeyDuplicateButton].ToolTipDescription = CopyJournalEntryTooltip;
+            _dataCollection[KeyMemorizeButton].ToolTipDescription = MemorizeJournalEntryTooltip;
+            _dataCollection[KeyPreviewButton].ToolTipDescription = PreviewJournalEntryButtonTooltip;
+            _dataCollection[KeyPrintButton].ToolTipDescription = PrintJournalEntryTooltip;
+            _dataCollection[KeyQuickRptButton].TrackId = 121u;
+            _dataCollection[KeyTxnHistButton].TrackId = 122u;
+            _dataCollection[KeyTxnJrnlButton].TrackId = 123u;
         }
     }
 }

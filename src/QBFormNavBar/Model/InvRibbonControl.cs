@@ -28,25 +28,25 @@ namespace QBFormNavBar.Model
             ((MenuItemData)_dataCollection[KeySaveButton]).Header = LabelSaveInvMenuItem;
             ((MenuItemData)_dataCollection[KeyPrintButton]).Header = LabelPrintEmailInvMenuItem;
             ((MenuItemData)_dataCollection[KeyEmailButton]).Header = LabelPrintEmailInvMenuItem;
-            ((ButtonData)_dataCollection[KeyPreviousButton]).ToolTipDescription = PrevButtonInvoiceTooltip;
-            ((ButtonData)_dataCollection[KeyNextButton]).ToolTipDescription = NextButtonInvoiceTooltip;
-            ((ButtonData)_dataCollection[KeyFindButton]).ToolTipDescription = FindInvoiceButtonTooltip;
-            ((ButtonData)_dataCollection[KeyNewButton]).ToolTipDescription = NewInvoiceTooltip;
-            ((MenuItemData)_dataCollection[KeySavePDFButton]).ToolTipDescription = SaveAsPDFInvoiceButtonTooltip;
-            ((ButtonData)_dataCollection[KeyDuplicateButton]).ToolTipDescription = CopyInvoiceTooltip;
-            ((ButtonData)_dataCollection[KeyMemorizeButton]).ToolTipDescription = MemorizeInvoiceTooltip;
-            ((MenuItemData)_dataCollection[KeyPreviewButton]).ToolTipDescription = PreviewInvoiceButtonTooltip;
-            ((MenuItemData)_dataCollection[KeyPrintButton]).ToolTipDescription = PrintInvoiceTooltip;
-            ((ButtonData)_dataCollection[KeyQuickRptButton]).ToolTipDescription = QuickReportInvoiceTooltip;
-            ((ButtonData)_dataCollection[KeyTxnHistButton]).ToolTipDescription = TransactionHistoryInvoiceTooltip;
-            ((MenuItemData)_dataCollection[KeyEmailButton]).ToolTipDescription = EmailInvoiceTooltip;
-            ((MenuItemData)_dataCollection[KeyEmailBatchButton]).ToolTipDescription = BatchEmailInvoiceTooltip;
-            ((CheckBoxData)_dataCollection[KeyPrintLaterChkBox]).ToolTipDescription = PrnLaterInvoiceTooltip;
-            ((CheckBoxData)_dataCollection[KeyEmailLaterChkBox]).ToolTipDescription = EmailLaterInvoiceTooltip;
-            ((ButtonData)_dataCollection[KeyAttachButton]).ToolTipDescription = AttachInvoiceTooltip;
-            ((ButtonData)_dataCollection[KeyQuickRptButton]).TrackId = 11u;
-            ((ButtonData)_dataCollection[KeyTxnHistButton]).TrackId = 12u;
-            ((ButtonData)_dataCollection[KeyTxnJrnlButton]).TrackId = 13u;
+            _dataCollection[KeyPreviousButton].ToolTipDescription = PrevButtonInvoiceTooltip;
+            _dataCollection[KeyNextButton].ToolTipDescription = NextButtonInvoiceTooltip;
+            _dataCollection[KeyFindButton].ToolTipDescription = FindInvoiceButtonTooltip;
+            _dataCollection[KeyNewButton].ToolTipDescription = NewInvoiceTooltip;
+            _dataCollection[KeySavePDFButton].ToolTipDescription = SaveAsPDFInvoiceButtonTooltip;
+            _dataCollection[KeyDuplicateButton].ToolTipDescription = CopyInvoiceTooltip;
+            _dataCollection[KeyMemorizeButton].ToolTipDescription = MemorizeInvoiceTooltip;
+            _dataCollection[KeyPreviewButton].ToolTipDescription = PreviewInvoiceButtonTooltip;
+            _dataCollection[KeyPrintButton].ToolTipDescription = PrintInvoiceTooltip;
+            _dataCollection[KeyQuickRptButton].ToolTipDescription = QuickReportInvoiceTooltip;
+            _dataCollection[KeyTxnHistButton].ToolTipDescription = TransactionHistoryInvoiceTooltip;
+            _dataCollection[KeyEmailButton].ToolTipDescription = EmailInvoiceTooltip;
+            _dataCollection[KeyEmailBatchButton].ToolTipDescription = BatchEmailInvoiceTooltip;
+            _dataCollection[KeyPrintLaterChkBox].ToolTipDescription = PrnLaterInvoiceTooltip;
+            _dataCollection[KeyEmailLaterChkBox].ToolTipDescription = EmailLaterInvoiceTooltip;
+            _dataCollection[KeyAttachButton].ToolTipDescription = AttachInvoiceTooltip;
+            _dataCollection[KeyQuickRptButton].TrackId = 11u;
+            _dataCollection[KeyTxnHistButton].TrackId = 12u;
+            _dataCollection[KeyTxnJrnlButton].TrackId = 13u;
         }
     }
 }

@@ -43,11 +43,11 @@ namespace QBFormNavBar.Model
 
         private void CustomizeBaseObjs()
         {
-            ((ButtonData)_dataCollection[KeyQuickRptButton]).ToolTipDescription = QuickReportItemReceiptTooltip;
-            ((ButtonData)_dataCollection[KeyTxnJrnlButton]).ToolTipDescription = TxnJournalItemReceiptTooltip;
-            ((ButtonData)_dataCollection[KeyQuickRptButton]).TrackId = 111u;
-            ((ButtonData)_dataCollection[KeyTxnHistButton]).TrackId = 112u;
-            ((ButtonData)_dataCollection[KeyTxnJrnlButton]).TrackId = 113u;
+            _dataCollection[KeyQuickRptButton].ToolTipDescription = QuickReportItemReceiptTooltip;
+            _dataCollection[KeyTxnJrnlButton].ToolTipDescription = TxnJournalItemReceiptTooltip;
+            _dataCollection[KeyQuickRptButton].TrackId = 111u;
+            _dataCollection[KeyTxnHistButton].TrackId = 112u;
+            _dataCollection[KeyTxnJrnlButton].TrackId = 113u;
         }
     }
 }

@@ -27,27 +27,27 @@ namespace QBFormNavBar.Model
             ((MenuItemData)_dataCollection[Properties.StringResources.KeyDeleteButton]).Header = Properties.StringResources.LabelDeleteCheckMenuItem;
             ((MenuItemData)_dataCollection[Properties.StringResources.KeyPrintButton]).Header = Properties.StringResources.LabelPrintWRCHkMenuItem;
             ((MenuItemData)_dataCollection[Properties.StringResources.KeySaveButton]).Header = Properties.StringResources.LabelSaveButton;
-            ((ButtonData)_dataCollection[Properties.StringResources.KeySelectPOButton]).ToolTipDescription = Properties.StringResources.SelectPOForCheckTooltip;
-            ((ButtonData)_dataCollection[Properties.StringResources.KeyEnterTimeButton]).ToolTipDescription = Properties.StringResources.EnterTimeTooltip;
-            ((ButtonData)_dataCollection[Properties.StringResources.KeyReCalcButton]).ToolTipDescription = Properties.StringResources.RecalculateButtonForCheckTooltip;
-            ((ButtonData)_dataCollection[Properties.StringResources.KeyPreviousButton]).ToolTipDescription = Properties.StringResources.PrevButtonCheckTooltip;
-            ((ButtonData)_dataCollection[Properties.StringResources.KeyNextButton]).ToolTipDescription = Properties.StringResources.NextButtonCheckTooltip;
-            ((ButtonData)_dataCollection[Properties.StringResources.KeyFindButton]).ToolTipDescription = Properties.StringResources.FindCheckButtonTooltip;
-            ((ButtonData)_dataCollection[Properties.StringResources.KeyNewButton]).ToolTipDescription = Properties.StringResources.NewCheckTooltip;
-            ((MenuItemData)_dataCollection[Properties.StringResources.KeySavePDFButton]).ToolTipDescription = Properties.StringResources.SaveAsPDFCheckButtonTooltip;
-            ((ButtonData)_dataCollection[Properties.StringResources.KeyDuplicateButton]).ToolTipDescription = Properties.StringResources.CopyCheckTooltip;
-            ((ButtonData)_dataCollection[Properties.StringResources.KeyMemorizeButton]).ToolTipDescription = Properties.StringResources.MemorizeCheckTooltip;
-            ((MenuItemData)_dataCollection[Properties.StringResources.KeyPreviewButton]).ToolTipDescription = Properties.StringResources.PreviewCheckButtonTooltip;
-            ((CheckBoxData)_dataCollection[Properties.StringResources.KeyPrintLaterChkBox]).ToolTipDescription = Properties.StringResources.PrnLaterCheckTooltip;
-            ((ButtonData)_dataCollection[Properties.StringResources.KeyTxnHistButton]).ToolTipDescription = Properties.StringResources.TransactionHistoryCheckTooltip;
-            ((ButtonData)_dataCollection[Properties.StringResources.KeyTxnJrnlButton]).ToolTipDescription = Properties.StringResources.TxnJournalCheckTooltip;
-            ((MenuItemData)_dataCollection[Properties.StringResources.KeyPrintButton]).ToolTipDescription = Properties.StringResources.PrintBillorCheckTooltip;
-            ((ButtonData)_dataCollection[Properties.StringResources.KeyQuickRptButton]).ToolTipDescription = Properties.StringResources.QuickReportCheckTooltip;
+            _dataCollection[Properties.StringResources.KeySelectPOButton].ToolTipDescription = Properties.StringResources.SelectPOForCheckTooltip;
+            _dataCollection[Properties.StringResources.KeyEnterTimeButton].ToolTipDescription = Properties.StringResources.EnterTimeTooltip;
+            _dataCollection[Properties.StringResources.KeyReCalcButton].ToolTipDescription = Properties.StringResources.RecalculateButtonForCheckTooltip;
+            _dataCollection[Properties.StringResources.KeyPreviousButton].ToolTipDescription = Properties.StringResources.PrevButtonCheckTooltip;
+            _dataCollection[Properties.StringResources.KeyNextButton].ToolTipDescription = Properties.StringResources.NextButtonCheckTooltip;
+            _dataCollection[Properties.StringResources.KeyFindButton].ToolTipDescription = Properties.StringResources.FindCheckButtonTooltip;
+            _dataCollection[Properties.StringResources.KeyNewButton].ToolTipDescription = Properties.StringResources.NewCheckTooltip;
+            _dataCollection[Properties.StringResources.KeySavePDFButton].ToolTipDescription = Properties.StringResources.SaveAsPDFCheckButtonTooltip;
+            _dataCollection[Properties.StringResources.KeyDuplicateButton].ToolTipDescription = Properties.StringResources.CopyCheckTooltip;
+            _dataCollection[Properties.StringResources.KeyMemorizeButton].ToolTipDescription = Properties.StringResources.MemorizeCheckTooltip;
+            _dataCollection[Properties.StringResources.KeyPreviewButton].ToolTipDescription = Properties.StringResources.PreviewCheckButtonTooltip;
+            _dataCollection[Properties.StringResources.KeyPrintLaterChkBox].ToolTipDescription = Properties.StringResources.PrnLaterCheckTooltip;
+            _dataCollection[Properties.StringResources.KeyTxnHistButton].ToolTipDescription = Properties.StringResources.TransactionHistoryCheckTooltip;
+            _dataCollection[Properties.StringResources.KeyTxnJrnlButton].ToolTipDescription = Properties.StringResources.TxnJournalCheckTooltip;
+            _dataCollection[Properties.StringResources.KeyPrintButton].ToolTipDescription = Properties.StringResources.PrintBillorCheckTooltip;
+            _dataCollection[Properties.StringResources.KeyQuickRptButton].ToolTipDescription = Properties.StringResources.QuickReportCheckTooltip;
 
-            ((ButtonData)_dataCollection[Properties.StringResources.KeyQuickRptButton]).TrackId = 91;
-            ((ButtonData)_dataCollection[Properties.StringResources.KeyTxnHistButton]).TrackId = 92;
-            ((ButtonData)_dataCollection[Properties.StringResources.KeyTxnJrnlButton]).TrackId = 93;
-            ((MenuItemData)_dataCollection[Properties.StringResources.KeyVoidButton]).ToolTipDescription = Properties.StringResources.VoidButtonCheckTooltip;
+            _dataCollection[Properties.StringResources.KeyQuickRptButton].TrackId = 91;
+            _dataCollection[Properties.StringResources.KeyTxnHistButton].TrackId = 92;
+            _dataCollection[Properties.StringResources.KeyTxnJrnlButton].TrackId = 93;
+            _dataCollection[Properties.StringResources.KeyVoidButton].ToolTipDescription = Properties.StringResources.VoidButtonCheckTooltip;
         }
     }
 }

@@ -12,7 +12,7 @@ namespace QBFormNavBar.RibbonControlProperty
         public static readonly DependencyProperty RibbonControlTabChangeProperty =
             DependencyProperty.RegisterAttached("RibbonTabSelectionChange",
                 typeof(bool), typeof(RibbonControlAttachProperty),
-                new FrameworkPropertyMetadata((bool)false,
+                new FrameworkPropertyMetadata(false,
                     new PropertyChangedCallback(OnRibbonTabSelectionChanged)));
 
 

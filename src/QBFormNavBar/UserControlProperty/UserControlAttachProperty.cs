@@ -20,7 +20,7 @@ namespace QBFormNavBar.UserControlProperty
                 typeof(bool),
                 typeof(UserControlAttachProperty),
                 new FrameworkPropertyMetadata(
-                    (bool)false,
+                    false,
                     new PropertyChangedCallback(OnFtuAttach)));
 
         public static bool GetFtuAttach(DependencyObject d)

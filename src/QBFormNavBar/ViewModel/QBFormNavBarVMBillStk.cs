@@ -16,57 +16,57 @@ namespace QBFormNavBar.ViewModel
 
         public ControlData BillFormPO
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyBillFormPOButton); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyBillFormPOButton); }
         }
 
         public ControlData PayBill
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyPayBillButton); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyPayBillButton); }
         }
 
         public ControlData PayBills
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyPayBillsButton); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyPayBillsButton); }
         }
 
         public ControlData RecvItems
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyCreateItemsRecieptButton); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyCreateItemsRecieptButton); }
         }
 
         public ControlData BillingSolution
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyIPDBillingSolution); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyIPDBillingSolution); }
         }
 
         public ControlData PrnStock
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyPrnStockButton); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyPrnStockButton); }
         }
 
         public ControlData ItemList
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyItemListingReport); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyItemListingReport); }
         }
 
         public ControlData OpenPurchanseOrderDetail
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyOpenPurchanseOrderDetail); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyOpenPurchanseOrderDetail); }
         }
 
         public ControlData VendorBalanceDetail
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyVendorBalanceDetail); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyVendorBalanceDetail); }
         }
 
         public ControlData UnpaidBillsDetail
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyUnpaidBillsDetail); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyUnpaidBillsDetail); }
         }
 
         public ControlData PurchasesByVendorDetail
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyPurchasesByVendorDetail); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyPurchasesByVendorDetail); }
         }
 
         #endregion

@@ -16,30 +16,30 @@ namespace QBFormNavBar.ViewModel
 
         public ControlData GiveRefundCM
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyGiveRefundCMButton); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyGiveRefundCMButton); }
         }
 
         public ControlData ApplyInvCM
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyApplyInvCMButton); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyApplyInvCMButton); }
         }
 
         public ControlData IPDRefundCredits
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyIPDRefundCreditsButton); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyIPDRefundCreditsButton); }
         }
 
         public ControlData OpenInvoices
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyOpenInvoicessButton); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyOpenInvoicessButton); }
         }
         public ControlData CustomerBalanceDetail
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyCustomerBalanceDetail); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyCustomerBalanceDetail); }
         }
         public ControlData ItemPriceList
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyItemPriceList); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyItemPriceList); }
         }
 
         #endregion

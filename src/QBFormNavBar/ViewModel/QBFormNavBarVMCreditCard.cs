@@ -16,37 +16,37 @@ namespace QBFormNavBar.ViewModel
 
         public ControlData DownloadCC
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyDownloadCCButton); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyDownloadCCButton); }
         }
 
         public ControlData EnterBills
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyEnterBillsButton); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyEnterBillsButton); }
         }
 
         public ControlData ReceiveItems
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyReceiveItemsButton); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyReceiveItemsButton); }
         }
 
         public ControlData IPDCCCharges
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyIPDCCChargesButton); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyIPDCCChargesButton); }
         }
 
         public ControlData LaunchBET
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyBETButtonItem); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyBETButtonItem); }
         }
 
         public ControlData ExpenseByVendorDetail
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyExpenseByVendorDetail); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyExpenseByVendorDetail); }
         }
 
         public ControlData PreviousReconciliation
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyPreviousReconciliation); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyPreviousReconciliation); }
         }
 
         #endregion

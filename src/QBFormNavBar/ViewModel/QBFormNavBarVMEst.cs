@@ -13,27 +13,27 @@ namespace QBFormNavBar.ViewModel
 
         public ControlData Letter
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyLetterEstButton); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyLetterEstButton); }
         }
         public ControlData CustomizeLetter
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyCustomizeLetterEstButton); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyCustomizeLetterEstButton); }
         }
         public ControlData EstimateIPD
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyEstimateIPDButton); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyEstimateIPDButton); }
         }
         public ControlData KeyEstimatesByJob
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyEstimatesByJob); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyEstimatesByJob); }
         }
         public ControlData KeyItemEstimatesVsActuals
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyItemEstimatesVsActuals); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyItemEstimatesVsActuals); }
         }
         public ControlData KeyItemPriceList
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyItemPriceList); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyItemPriceList); }
         }
         #endregion
         #region INPUT_PROPERTIES

@@ -13,57 +13,57 @@ namespace QBFormNavBar.ViewModel
 
         public ControlData Reverse
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyReverseButton); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyReverseButton); }
         }
 
         public ControlData HideShowList
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyHideShowListButton); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyHideShowListButton); }
         }
 
         public ControlData ExportGJE
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyExportGJEMenuItem); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyExportGJEMenuItem); }
         }
 
         public ControlData AdJurnEntries
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyAdJurnEntriesButton); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyAdJurnEntriesButton); }
         }
 
         public ControlData Enteredentires
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyEntriesEnteredMenuItem); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyEntriesEnteredMenuItem); }
         }
 
         public ControlData Today
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyTodayMenuItem); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyTodayMenuItem); }
         }
 
         public ControlData LastMonth
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyLastMonthMenuItem); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyLastMonthMenuItem); }
         }
 
         public ControlData LastFiscalQuarter
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyLastFiscalQuarterMenuItem); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyLastFiscalQuarterMenuItem); }
         }
 
         public ControlData FiscalYearToDate
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyFiscalYeartoDateMenuItem); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyFiscalYeartoDateMenuItem); }
         }
 
         public ControlData AllEntries
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyAllEntriesMenuItem); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyAllEntriesMenuItem); }
         }
 
         public ControlData IPDJournalEntries
         {
-            get { return (ControlData)_ribbonControl.getControlDataObj(StringResources.KeyIPDJournalEntriesButton); }
+            get { return _ribbonControl.getControlDataObj(StringResources.KeyIPDJournalEntriesButton); }
         }
 
         #endregion
