@@ -447,9 +447,9 @@ namespace QBFormNavBar.Model
         {
             try
             {
-                var x = new XmlSerializer(typeof(IPDDATA));
+                var serializer = new XmlSerializer(typeof(IPDDATA));
                 Stream stream = new MemoryStream(Encoding.UTF8.GetBytes(ipdDataStr));
-                var ipdData = (IPDDATA)x.Deserialize(stream);
+                var ipdData = (IPDDATA)serializer.Deserialize(stream);
                 foreach (var buttonContext in ipdData.ButtonContexts)
                 {
                     try

@@ -465,10 +465,10 @@ namespace QBFormNavBar.ViewModel
 
 						case "ProcessPaymentState":
 							QBFormNavBar.Model.CheckBoxData ProcessPaymentCtrl = ProcessPayment as QBFormNavBar.Model.CheckBoxData;
-							bool ProcessPaySate = (value != 0);
+							bool ProcessPayState = (value != 0);
 							if (ProcessPaymentCtrl != null)
 							{
-								ProcessPaymentCtrl.IsEnabled = ProcessPaySate;
+								ProcessPaymentCtrl.IsEnabled = ProcessPayState;
 							}
 							break;
 

@@ -142,25 +142,25 @@ namespace QBFormNavBar.ViewModel
                         case "simplestart":
                             if (found)
                             {
-                                var purchO = Reports as ButtonData;
-                                var invW = New as ButtonData;
-                                var bankT = Find as ButtonData;
-                                var salestaxPD = Delete as MenuItemData;
-                                var cst = Duplicate as ButtonData;
-                                var sr = Reverse as ButtonData;
-                                var scst = Memorize as ButtonData;
-                                var ppt = HideShowList as ButtonData;
-                                var tds = ExportGJE as ButtonData;
+                                var reportsCtrl = Reports as ButtonData;
+                                var newCtrl = New as ButtonData;
+                                var findCtrl = Find as ButtonData;
+                                var deleteCtrl = Delete as MenuItemData;
+                                var duplicateCtrl = Duplicate as ButtonData;
+                                var reverseCtrl = Reverse as ButtonData;
+                                var memorizeCtrl = Memorize as ButtonData;
+                                var hideShowListCtrl = HideShowList as ButtonData;
+                                var exportGJECtrl = ExportGJE as ButtonData;
 
-                                if (purchO != null) purchO.Visibility = System.Windows.Visibility.Collapsed;
-                                if (invW != null) invW.Visibility = System.Windows.Visibility.Collapsed;
-                                if (bankT != null) bankT.Visibility = System.Windows.Visibility.Collapsed;
-                                if (salestaxPD != null) salestaxPD.Visibility = System.Windows.Visibility.Collapsed;
-                                if (cst != null) cst.Visibility = System.Windows.Visibility.Collapsed;
-                                if (sr != null) sr.Visibility = System.Windows.Visibility.Collapsed;
-                                if (scst != null) scst.Visibility = System.Windows.Visibility.Collapsed;
-                                if (ppt != null) ppt.Visibility = System.Windows.Visibility.Collapsed;
-                                if (tds != null) tds.Visibility = System.Windows.Visibility.Collapsed;
+                                if (reportsCtrl != null) reportsCtrl.Visibility = System.Windows.Visibility.Collapsed;
+                                if (newCtrl != null) newCtrl.Visibility = System.Windows.Visibility.Collapsed;
+                                if (findCtrl != null) findCtrl.Visibility = System.Windows.Visibility.Collapsed;
+                                if (deleteCtrl != null) deleteCtrl.Visibility = System.Windows.Visibility.Collapsed;
+                                if (duplicateCtrl != null) duplicateCtrl.Visibility = System.Windows.Visibility.Collapsed;
+                                if (reverseCtrl != null) reverseCtrl.Visibility = System.Windows.Visibility.Collapsed;
+                                if (memorizeCtrl != null) memorizeCtrl.Visibility = System.Windows.Visibility.Collapsed;
+                                if (hideShowListCtrl != null) hideShowListCtrl.Visibility = System.Windows.Visibility.Collapsed;
+                                if (exportGJECtrl != null) exportGJECtrl.Visibility = System.Windows.Visibility.Collapsed;
                             }
 
                             break;

@@ -83,7 +83,7 @@ namespace QBFormNavBar.ViewModel
             Model.ButtonData AutoApplyPaymentBtnData = AutoApplyPayment as Model.ButtonData;
             Model.ButtonData DiscountsCreditsBtnData = DiscountsCredits as Model.ButtonData;
             Model.ButtonData EnablePaymentBtnData = EnablePayment as Model.ButtonData;
-            Model.ButtonData ProcessPayReceipBtnData = ProcessPayReceipt as Model.ButtonData;
+            Model.ButtonData ProcessPayReceiptBtnData = ProcessPayReceipt as Model.ButtonData;
 
             string[] keyValArray = propertyStr.Split(';');
 
@@ -102,37 +102,37 @@ namespace QBFormNavBar.ViewModel
                     switch (tempArray[0])
                     {
                         case "AppPayAutoAppPayButtonState":
-                            bool isChecked1 = tempVal != 0;
-                            if (isChecked1)
+                            bool autoApplyEnabled = tempVal != 0;
+                            if (autoApplyEnabled)
                             {
                                 AutoApplyPaymentBtnData.IsEnabled = true;                                
                             }
-                            else if (!isChecked1)
+                            else if (!autoApplyEnabled)
                             {
                                 AutoApplyPaymentBtnData.IsEnabled = false;                                
                             }
                             break;
 
                         case "AppPayDisCreditButtonState":
-                            bool isChecked2 = tempVal != 0;
-                            if (isChecked2)
+                            bool discountsCreditsEnabled = tempVal != 0;
+                            if (discountsCreditsEnabled)
                             {
                                 DiscountsCreditsBtnData.IsEnabled = true;
                             }
-                            else if (!isChecked2)
+                            else if (!discountsCreditsEnabled)
                             {
                                 DiscountsCreditsBtnData.IsEnabled = false;
                             }
                             break;
 
                         case "AutoAppPaymentButtonText":
-                            bool isChecked3 = tempVal != 0;
-                            if(isChecked3)
+                            bool showAutoApply = tempVal != 0;
+                            if(showAutoApply)
                             {
                                 AutoApplyPaymentBtnData.Label = Properties.StringResources.LabelAutoApplyPaymentButton;
                                 AutoApplyPaymentBtnData.LargeImage = new System.Uri("/QBFormNavBar;component/Resources/Images/rbn_autoapplypmnt_20.ico", System.UriKind.Relative);
                             }
-                            else if (!isChecked3)
+                            else if (!showAutoApply)
                             {
                                 AutoApplyPaymentBtnData.Label = Properties.StringResources.LabelUnApplyPaymentButton;
                                 AutoApplyPaymentBtnData.LargeImage = new System.Uri("/QBFormNavBar;component/Resources/Images/rbn_autounapplypmnt_20.ico", System.UriKind.Relative);
@@ -143,10 +143,10 @@ namespace QBFormNavBar.ViewModel
                         case "ShowPrintCrMemo":
                             { 
                                 Model.MenuItemData PrintCrMemoMnuItmData = PrnCrMemo as Model.MenuItemData;
-                                bool isChecked4 = tempVal != 0;
+                                bool showPrintCrMemo = tempVal != 0;
                                 if (PrnCrMemo != null)
                                 {
-                                    if (isChecked4)
+                                    if (showPrintCrMemo)
                                     {
                                         PrintCrMemoMnuItmData.Visibility = System.Windows.Visibility.Visible;
                                     }
@@ -160,11 +160,11 @@ namespace QBFormNavBar.ViewModel
 
                         case "ShowEnableDisablePayment":
                             {
-                                bool isChecked4 = tempVal != 0;
+                                bool showEnableDisable = tempVal != 0;
                                 
                                 if (EnablePayment != null)
                                 {
-                                    if (isChecked4)
+                                    if (showEnableDisable)
                                     {
                                         EnablePaymentBtnData.Visibility = System.Windows.Visibility.Visible;
                                     }
@@ -179,11 +179,11 @@ namespace QBFormNavBar.ViewModel
 
                         case "SetTextDisablePayment":
                             {
-                                bool isChecked4 = tempVal != 0;
+                                bool showEnable = tempVal != 0;
                                 
                                 if (EnablePayment != null)
                                 {
-                                    if (!isChecked4)
+                                    if (!showEnable)
                                     {
                                         EnablePaymentBtnData.Label = Properties.StringResources.LabelDisablePaymentButton;
                                         EnablePaymentBtnData.ToolTipDescription = Properties.StringResources.ToolTipDisablePaymentdesc;
@@ -204,20 +204,20 @@ namespace QBFormNavBar.ViewModel
                         case "ShowAuthorizationReceipt":
                             {
 
-                                bool isChecked4 = tempVal != 0;
+                                bool showAuth = tempVal != 0;
                                 
                                 if (ProcessPayReceipt != null)
                                 {
-                                    if (!isChecked4)
+                                    if (!showAuth)
                                     {
-                                        ProcessPayReceipBtnData.Label = Properties.StringResources.LabelProcessPayReceiptButton;
-                                        ProcessPayReceipBtnData.LargeImage = new System.Uri("/QBFormNavBar;component/Resources/Images/rbn_processpayment_20.ico", System.UriKind.Relative);
+                                        ProcessPayReceiptBtnData.Label = Properties.StringResources.LabelProcessPayReceiptButton;
+                                        ProcessPayReceiptBtnData.LargeImage = new System.Uri("/QBFormNavBar;component/Resources/Images/rbn_processpayment_20.ico", System.UriKind.Relative);
                                         
                                     }
                                     else
                                     {
-                                        ProcessPayReceipBtnData.Label = Properties.StringResources.LabelAuthorizationReceiptButton;
-                                        ProcessPayReceipBtnData.LargeImage = new System.Uri("/QBFormNavBar;component/Resources/Images/rbn_AuthorizeReceipt_20.ico", System.UriKind.Relative);
+                                        ProcessPayReceiptBtnData.Label = Properties.StringResources.LabelAuthorizationReceiptButton;
+                                        ProcessPayReceiptBtnData.LargeImage = new System.Uri("/QBFormNavBar;component/Resources/Images/rbn_AuthorizeReceipt_20.ico", System.UriKind.Relative);
                                     }
                                 }
                             }
@@ -274,9 +274,9 @@ namespace QBFormNavBar.ViewModel
                     switch (tempArray[0])
                     {
                         case "selectPO":
-                            Model.ButtonData SelectPODtnData = SelectPO as Model.ButtonData;
-                            if (SelectPODtnData != null)
-                                SelectPODtnData.IsEnabled = isEnabled;
+                            Model.ButtonData SelectPOBtnData = SelectPO as Model.ButtonData;
+                            if (SelectPOBtnData != null)
+                                SelectPOBtnData.IsEnabled = isEnabled;
                             break;
                         case "timeBtn":
                             Model.ButtonData EnterTimeBtnData = EnterTime as Model.ButtonData;
@@ -289,7 +289,7 @@ namespace QBFormNavBar.ViewModel
         }
         public override void UpdatePreference(string propertyStr)
         {
-            Model.ButtonData SelectPODtnData = SelectPO as Model.ButtonData;
+            Model.ButtonData SelectPOBtnData = SelectPO as Model.ButtonData;
             Model.ButtonData EnterTimeBtnData = EnterTime as Model.ButtonData;
 
             string[] preferencestr = propertyStr.Split(';');
@@ -309,12 +309,12 @@ namespace QBFormNavBar.ViewModel
                     {
                         case "purchaseorder":
                             {
-                                if (SelectPODtnData != null)
+                                if (SelectPOBtnData != null)
                                 {
                                     if (isEnabled)
-                                        SelectPODtnData.Visibility = System.Windows.Visibility.Visible;
+                                        SelectPOBtnData.Visibility = System.Windows.Visibility.Visible;
                                     else
-                                        SelectPODtnData.Visibility = System.Windows.Visibility.Collapsed;
+                                        SelectPOBtnData.Visibility = System.Windows.Visibility.Collapsed;
                                 }
                             }
                             break;
@@ -377,9 +377,9 @@ namespace QBFormNavBar.ViewModel
                     switch (tempArray[0])
                     {
                         case "selectPO":
-                            Model.ButtonData SelectPODtnData = SelectPO as Model.ButtonData;
-                            if (SelectPODtnData != null)
-                                SelectPODtnData.IsEnabled = isEnabled;
+                            Model.ButtonData SelectPOBtnData = SelectPO as Model.ButtonData;
+                            if (SelectPOBtnData != null)
+                                SelectPOBtnData.IsEnabled = isEnabled;
                             break;
                     }
                 }
@@ -388,7 +388,7 @@ namespace QBFormNavBar.ViewModel
 
         public override void UpdatePreference(string propertyStr)
         {
-            Model.ButtonData SelectPODtnData = SelectPO as Model.ButtonData;
+            Model.ButtonData SelectPOBtnData = SelectPO as Model.ButtonData;
             string[] preferencestr = propertyStr.Split(';');
 
             string[] tempArray;
@@ -406,12 +406,12 @@ namespace QBFormNavBar.ViewModel
                     {
                         case "purchaseorder":
                             {
-                                if (SelectPODtnData != null)
+                                if (SelectPOBtnData != null)
                                 {
                                     if (isEnabled)
-                                        SelectPODtnData.Visibility = System.Windows.Visibility.Visible;
+                                        SelectPOBtnData.Visibility = System.Windows.Visibility.Visible;
                                     else
-                                        SelectPODtnData.Visibility = System.Windows.Visibility.Collapsed;
+                                        SelectPOBtnData.Visibility = System.Windows.Visibility.Collapsed;
 
                                 }
                             }

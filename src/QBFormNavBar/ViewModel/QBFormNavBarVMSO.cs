@@ -40,12 +40,12 @@ namespace QBFormNavBar.ViewModel
 
         public override void UpdateData(string propertyStr)
         {
-            string[] stDummy = propertyStr.Split(';');
+            string[] keyValuePairs = propertyStr.Split(';');
             string[] kvp;
             bool value = false;
             ButtonData btn = MarkAs as ButtonData;
 
-            foreach (string str in stDummy)
+            foreach (string str in keyValuePairs)
             {
                 kvp = str.Split('=');
                 if (str.Length != 0 && kvp.Length == 2)
@@ -55,10 +55,10 @@ namespace QBFormNavBar.ViewModel
                     switch (strObj)
                     {
                         case "email":
-                            CheckBoxData checkBoxP = EmailLater as CheckBoxData;
-                            if (checkBoxP != null)
+                            CheckBoxData checkBoxEmail = EmailLater as CheckBoxData;
+                            if (checkBoxEmail != null)
                             {
-                                checkBoxP.IsChecked = value;
+                                checkBoxEmail.IsChecked = value;
                             }
                             break;
                         case "print":
@@ -124,10 +124,10 @@ namespace QBFormNavBar.ViewModel
         public override void UpdatePreference(string propertyStr)
         {
             ButtonData btn = CreatePO as ButtonData;
-            string[] stDummy = propertyStr.Split(';');
+            string[] keyValuePairs = propertyStr.Split(';');
             string[] kvp;
             bool value = false;
-            foreach (string str in stDummy)
+            foreach (string str in keyValuePairs)
             {
                 kvp = str.Split('=');
                 if (str.Length != 0 && kvp.Length == 2)

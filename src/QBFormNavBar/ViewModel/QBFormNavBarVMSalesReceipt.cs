@@ -40,22 +40,22 @@ namespace QBFormNavBar.ViewModel
 
         public override void UpdateIPDBasedOnServices(string propertyStr)
         {
-            ButtonData SR = ScanChecks as ButtonData;
-            ButtonData AC = AddCreditCardProcessing as ButtonData;
-            ButtonData AE = AddEcheckProcessing as ButtonData;
-            ButtonData ACS = AddCheckScanning as ButtonData;
-            ButtonData EPP = EditPayPref as ButtonData;
-            ButtonData SRP = SetupRecPayments as ButtonData;
-            ButtonData AUC = AuthorizeCapture as ButtonData;
-            ButtonData SST = SearchTrans as ButtonData;
-            ButtonData GOP = GetOnlinePayments as ButtonData;
-            ButtonData PS = PaySnapshot as ButtonData;
-            ButtonData SRC = SetupRecurringPayment as ButtonData;
+            ButtonData ScanChecksCtrl = ScanChecks as ButtonData;
+            ButtonData AddCreditCardProcessingCtrl = AddCreditCardProcessing as ButtonData;
+            ButtonData AddEcheckProcessingCtrl = AddEcheckProcessing as ButtonData;
+            ButtonData AddCheckScanningCtrl = AddCheckScanning as ButtonData;
+            ButtonData EditPayPrefCtrl = EditPayPref as ButtonData;
+            ButtonData SetupRecPaymentsCtrl = SetupRecPayments as ButtonData;
+            ButtonData AuthorizeCaptureCtrl = AuthorizeCapture as ButtonData;
+            ButtonData SearchTransCtrl = SearchTrans as ButtonData;
+            ButtonData GetOnlinePaymentsCtrl = GetOnlinePayments as ButtonData;
+            ButtonData PaySnapshotCtrl = PaySnapshot as ButtonData;
+            ButtonData SetupRecurringPaymentCtrl = SetupRecurringPayment as ButtonData;
 
-            string[] stDummy = propertyStr.Split(';');
+            string[] keyValuePairs = propertyStr.Split(';');
             string[] kvp;
-            string temp = String.Empty;
-            foreach (string str in stDummy)
+            string ipdPaymentServices = String.Empty;
+            foreach (string str in keyValuePairs)
             {
                 kvp = str.Split('=');
                 if (str.Length != 0 && kvp.Length == 2)
@@ -72,138 +72,138 @@ namespace QBFormNavBar.ViewModel
                         case "ScanChecksEnabled":
                         case "EnterChecksEnabled":
                         case "NoServiceEnabled":
-                            temp += kvp[0];
+                            ipdPaymentServices += kvp[0];
                             break;
                     }
                 }
             }
 
-            switch (temp)
+            switch (ipdPaymentServices)
             {
                 case "BoardedPaafUser":
-                    AC.Visibility = Visibility.Collapsed;
-                    AE.Visibility = Visibility.Collapsed;
-                    ACS.Visibility = Visibility.Collapsed;
-                    EPP.Visibility = Visibility.Visible;
-                    SRP.Visibility = Visibility.Visible;
-                    SRC.Visibility = Visibility.Collapsed;
-                    AUC.Visibility = Visibility.Visible;
-                    SST.Visibility = Visibility.Visible;
-                    GOP.Visibility = Visibility.Visible;
-                    PS.Visibility = Visibility.Visible;
-                    SR.Visibility = Visibility.Visible;
+                    AddCreditCardProcessingCtrl.Visibility = Visibility.Collapsed;
+                    AddEcheckProcessingCtrl.Visibility = Visibility.Collapsed;
+                    AddCheckScanningCtrl.Visibility = Visibility.Collapsed;
+                    EditPayPrefCtrl.Visibility = Visibility.Visible;
+                    SetupRecPaymentsCtrl.Visibility = Visibility.Visible;
+                    SetupRecurringPaymentCtrl.Visibility = Visibility.Collapsed;
+                    AuthorizeCaptureCtrl.Visibility = Visibility.Visible;
+                    SearchTransCtrl.Visibility = Visibility.Visible;
+                    GetOnlinePaymentsCtrl.Visibility = Visibility.Visible;
+                    PaySnapshotCtrl.Visibility = Visibility.Visible;
+                    ScanChecksCtrl.Visibility = Visibility.Visible;
 
-                    SST.CmdValue = Wpf2QBForms.GetIPDSearchTransURL();
-                    EPP.CmdValue = "qbw:preferences?tab=payments";
+                    SearchTransCtrl.CmdValue = Wpf2QBForms.GetIPDSearchTransURL();
+                    EditPayPrefCtrl.CmdValue = "qbw:preferences?tab=payments";
                     break;
                 case "ActivatedPaafUser":
                 case "CompletePaafUser":
                 case "AllEnabled":
                 case "MASEnabledScanChecksEnabled":
-                    AC.Visibility = Visibility.Collapsed;
-                    AE.Visibility = Visibility.Collapsed;
-                    ACS.Visibility = Visibility.Collapsed;
-                    EPP.Visibility = Visibility.Visible;
-                    SRP.Visibility = Visibility.Visible;
-                    SRC.Visibility = Visibility.Visible;
-                    AUC.Visibility = Visibility.Visible;
-                    SST.Visibility = Visibility.Visible;
-                    GOP.Visibility = Visibility.Visible;
-                    PS.Visibility = Visibility.Visible;
-                    SR.Visibility = Visibility.Visible;
-                    SST.CmdValue = Wpf2QBForms.GetIPDSearchTransURL();
-                    EPP.CmdValue = "qbw:preferences?tab=payments";
+                    AddCreditCardProcessingCtrl.Visibility = Visibility.Collapsed;
+                    AddEcheckProcessingCtrl.Visibility = Visibility.Collapsed;
+                    AddCheckScanningCtrl.Visibility = Visibility.Collapsed;
+                    EditPayPrefCtrl.Visibility = Visibility.Visible;
+                    SetupRecPaymentsCtrl.Visibility = Visibility.Visible;
+                    SetupRecurringPaymentCtrl.Visibility = Visibility.Visible;
+                    AuthorizeCaptureCtrl.Visibility = Visibility.Visible;
+                    SearchTransCtrl.Visibility = Visibility.Visible;
+                    GetOnlinePaymentsCtrl.Visibility = Visibility.Visible;
+                    PaySnapshotCtrl.Visibility = Visibility.Visible;
+                    ScanChecksCtrl.Visibility = Visibility.Visible;
+                    SearchTransCtrl.CmdValue = Wpf2QBForms.GetIPDSearchTransURL();
+                    EditPayPrefCtrl.CmdValue = "qbw:preferences?tab=payments";
                     break;
                 case "MASEnabled":
-                    AC.Visibility = Visibility.Collapsed;
-                    AE.Visibility = Visibility.Visible;
-                    ACS.Visibility = Visibility.Collapsed;
-                    EPP.Visibility = Visibility.Visible;
-                    SRP.Visibility = Visibility.Visible;
-                    SRC.Visibility = Visibility.Visible;
-                    AUC.Visibility = Visibility.Visible;
-                    SST.Visibility = Visibility.Visible;
-                    GOP.Visibility = Visibility.Visible;
-                    PS.Visibility = Visibility.Visible;
-                    SR.Visibility = Visibility.Collapsed;
+                    AddCreditCardProcessingCtrl.Visibility = Visibility.Collapsed;
+                    AddEcheckProcessingCtrl.Visibility = Visibility.Visible;
+                    AddCheckScanningCtrl.Visibility = Visibility.Collapsed;
+                    EditPayPrefCtrl.Visibility = Visibility.Visible;
+                    SetupRecPaymentsCtrl.Visibility = Visibility.Visible;
+                    SetupRecurringPaymentCtrl.Visibility = Visibility.Visible;
+                    AuthorizeCaptureCtrl.Visibility = Visibility.Visible;
+                    SearchTransCtrl.Visibility = Visibility.Visible;
+                    GetOnlinePaymentsCtrl.Visibility = Visibility.Visible;
+                    PaySnapshotCtrl.Visibility = Visibility.Visible;
+                    ScanChecksCtrl.Visibility = Visibility.Collapsed;
                     break;
                 case "EnterChecksEnabled":
-                    AC.Visibility = Visibility.Visible;
-                    AE.Visibility = Visibility.Collapsed;
-                    ACS.Visibility = Visibility.Visible;
-                    EPP.Visibility = Visibility.Visible;
-                    SRP.Visibility = Visibility.Collapsed;
-                    AUC.Visibility = Visibility.Collapsed;
-                    SST.Visibility = Visibility.Visible;
-                    GOP.Visibility = Visibility.Visible;
-                    PS.Visibility = Visibility.Visible;
-                    SR.Visibility = Visibility.Collapsed;
-                    SRC.Visibility = Visibility.Collapsed;
+                    AddCreditCardProcessingCtrl.Visibility = Visibility.Visible;
+                    AddEcheckProcessingCtrl.Visibility = Visibility.Collapsed;
+                    AddCheckScanningCtrl.Visibility = Visibility.Visible;
+                    EditPayPrefCtrl.Visibility = Visibility.Visible;
+                    SetupRecPaymentsCtrl.Visibility = Visibility.Collapsed;
+                    AuthorizeCaptureCtrl.Visibility = Visibility.Collapsed;
+                    SearchTransCtrl.Visibility = Visibility.Visible;
+                    GetOnlinePaymentsCtrl.Visibility = Visibility.Visible;
+                    PaySnapshotCtrl.Visibility = Visibility.Visible;
+                    ScanChecksCtrl.Visibility = Visibility.Collapsed;
+                    SetupRecurringPaymentCtrl.Visibility = Visibility.Collapsed;
                     break;
                 case "ScanChecksEnabledEnterChecksEnabled":
                 case "ScanChecksEnabled":
-                    AC.Visibility = Visibility.Visible;
-                    AE.Visibility = Visibility.Collapsed;
-                    ACS.Visibility = Visibility.Collapsed;
-                    EPP.Visibility = Visibility.Visible;
-                    SRP.Visibility = Visibility.Collapsed;
-                    AUC.Visibility = Visibility.Collapsed;
-                    SST.Visibility = Visibility.Visible;
-                    GOP.Visibility = Visibility.Visible;
-                    PS.Visibility = Visibility.Visible;
-                    SR.Visibility = Visibility.Visible;
-                    SRC.Visibility = Visibility.Collapsed;
+                    AddCreditCardProcessingCtrl.Visibility = Visibility.Visible;
+                    AddEcheckProcessingCtrl.Visibility = Visibility.Collapsed;
+                    AddCheckScanningCtrl.Visibility = Visibility.Collapsed;
+                    EditPayPrefCtrl.Visibility = Visibility.Visible;
+                    SetupRecPaymentsCtrl.Visibility = Visibility.Collapsed;
+                    AuthorizeCaptureCtrl.Visibility = Visibility.Collapsed;
+                    SearchTransCtrl.Visibility = Visibility.Visible;
+                    GetOnlinePaymentsCtrl.Visibility = Visibility.Visible;
+                    PaySnapshotCtrl.Visibility = Visibility.Visible;
+                    ScanChecksCtrl.Visibility = Visibility.Visible;
+                    SetupRecurringPaymentCtrl.Visibility = Visibility.Collapsed;
                     break;
                 case "MASEnabledEnterChecksEnabled":
-                    AC.Visibility = Visibility.Collapsed;
-                    AE.Visibility = Visibility.Collapsed;
-                    ACS.Visibility = Visibility.Visible;
-                    EPP.Visibility = Visibility.Visible;
-                    SRP.Visibility = Visibility.Visible;
-                    SRC.Visibility = Visibility.Visible;
-                    AUC.Visibility = Visibility.Visible;
-                    SST.Visibility = Visibility.Visible;
-                    GOP.Visibility = Visibility.Visible;
-                    PS.Visibility = Visibility.Visible;
-                    SR.Visibility = Visibility.Collapsed;
+                    AddCreditCardProcessingCtrl.Visibility = Visibility.Collapsed;
+                    AddEcheckProcessingCtrl.Visibility = Visibility.Collapsed;
+                    AddCheckScanningCtrl.Visibility = Visibility.Visible;
+                    EditPayPrefCtrl.Visibility = Visibility.Visible;
+                    SetupRecPaymentsCtrl.Visibility = Visibility.Visible;
+                    SetupRecurringPaymentCtrl.Visibility = Visibility.Visible;
+                    AuthorizeCaptureCtrl.Visibility = Visibility.Visible;
+                    SearchTransCtrl.Visibility = Visibility.Visible;
+                    GetOnlinePaymentsCtrl.Visibility = Visibility.Visible;
+                    PaySnapshotCtrl.Visibility = Visibility.Visible;
+                    ScanChecksCtrl.Visibility = Visibility.Collapsed;
                     break;
                 case "NoServiceEnabled":
                 default:
-                    AC.Visibility = Visibility.Visible;
-                    AE.Visibility = Visibility.Collapsed;
-                    AC.CmdValue = "qbw:Launch_SPAWindow?src=IPDAddCC&ipdprioritycode=ccpaymentstab";
-                    AE.CmdValue = "qbw:Launch_SPAWindow?src=IPDAddEcheck&ipdprioritycode=checkpaymentstab";
-                    ACS.Visibility = Visibility.Collapsed;
-                    EPP.Visibility = Visibility.Collapsed;
-                    SRP.Visibility = Visibility.Collapsed;
-                    AUC.Visibility = Visibility.Collapsed;
-                    SST.Visibility = Visibility.Collapsed;
-                    GOP.Visibility = Visibility.Collapsed;
-                    PS.Visibility = Visibility.Collapsed;
-                    SR.Visibility = Visibility.Collapsed;
-                    SRC.Visibility = Visibility.Collapsed;
+                    AddCreditCardProcessingCtrl.Visibility = Visibility.Visible;
+                    AddEcheckProcessingCtrl.Visibility = Visibility.Collapsed;
+                    AddCreditCardProcessingCtrl.CmdValue = "qbw:Launch_SPAWindow?src=IPDAddCC&ipdprioritycode=ccpaymentstab";
+                    AddEcheckProcessingCtrl.CmdValue = "qbw:Launch_SPAWindow?src=IPDAddEcheck&ipdprioritycode=checkpaymentstab";
+                    AddCheckScanningCtrl.Visibility = Visibility.Collapsed;
+                    EditPayPrefCtrl.Visibility = Visibility.Collapsed;
+                    SetupRecPaymentsCtrl.Visibility = Visibility.Collapsed;
+                    AuthorizeCaptureCtrl.Visibility = Visibility.Collapsed;
+                    SearchTransCtrl.Visibility = Visibility.Collapsed;
+                    GetOnlinePaymentsCtrl.Visibility = Visibility.Collapsed;
+                    PaySnapshotCtrl.Visibility = Visibility.Collapsed;
+                    ScanChecksCtrl.Visibility = Visibility.Collapsed;
+                    SetupRecurringPaymentCtrl.Visibility = Visibility.Collapsed;
                     break;
             }
 
-            if(temp=="BoardedPaafUser" || temp == "ActivatedPaafUser")
+            if(ipdPaymentServices=="BoardedPaafUser" || ipdPaymentServices == "ActivatedPaafUser")
             {
-                GOP.Visibility = Visibility.Collapsed;  
-                if(temp == "BoardedPaafUser")
+                GetOnlinePaymentsCtrl.Visibility = Visibility.Collapsed;  
+                if(ipdPaymentServices == "BoardedPaafUser")
                 {
-                    SST.CmdValue = "qbw:qbpaaf_not_enabled";                   
-                    EPP.CmdValue = "qbw:qbpaaf_not_enabled";
+                    SearchTransCtrl.CmdValue = "qbw:qbpaaf_not_enabled";                   
+                    EditPayPrefCtrl.CmdValue = "qbw:qbpaaf_not_enabled";
                 }                
             }
         }
 
         public override void UpdateData(string propertyStr)
         {
-            string[] stDummy = propertyStr.Split(';');
+            string[] keyValuePairs = propertyStr.Split(';');
             string[] kvp;
             bool value = false;
             CheckBoxData emailLater =  EmailLater as CheckBoxData;
 
-            foreach (string str in stDummy)
+            foreach (string str in keyValuePairs)
             {
                 kvp = str.Split('=');
                 if (str.Length != 0 && kvp.Length == 2)
@@ -295,34 +295,34 @@ namespace QBFormNavBar.ViewModel
 
         public override void UpdateSimpleStartPref()
         {
-            ButtonData button = IPDSpotSR as ButtonData;
-            ButtonData button1 = Addtimecost as ButtonData;
-            ButtonData button2 = IPDChecksMAS as ButtonData;
+            ButtonData ipdSpotSR = IPDSpotSR as ButtonData;
+            ButtonData addTimeCost = Addtimecost as ButtonData;
+            ButtonData ipdChecksMAS = IPDChecksMAS as ButtonData;
 
-            if (button != null)
+            if (ipdSpotSR != null)
             {
-                button.Visibility = Visibility.Collapsed;
+                ipdSpotSR.Visibility = Visibility.Collapsed;
             }
 
 
-            if (button1 != null)
+            if (addTimeCost != null)
             {
-                button1.Visibility = Visibility.Collapsed;
+                addTimeCost.Visibility = Visibility.Collapsed;
             }
 
-            if (button2 != null)
+            if (ipdChecksMAS != null)
             {
-                button2.Visibility = Visibility.Collapsed;
+                ipdChecksMAS.Visibility = Visibility.Collapsed;
             }
             base.UpdateSimpleStartPref();
         }
 
         public override void UpdatePreference(string propertyStr)
         {
-            string[] stDummy = propertyStr.Split(';');
+            string[] keyValuePairs = propertyStr.Split(';');
             string[] kvp;
             bool value = false;
-            foreach (string str in stDummy)
+            foreach (string str in keyValuePairs)
             {
                 kvp = str.Split('=');
                 if (str.Length != 0 && kvp.Length == 2)

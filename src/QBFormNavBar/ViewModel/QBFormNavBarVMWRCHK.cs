@@ -67,11 +67,11 @@ namespace QBFormNavBar.ViewModel
 
         public override void UpdateData(string propertyStr)
         {
-            string[] stDummy = propertyStr.Split(';');
+            string[] keyValuePairs = propertyStr.Split(';');
             string[] kvp;
             bool value = false;
 
-            foreach (string str in stDummy)
+            foreach (string str in keyValuePairs)
             {
                 kvp = str.Split('=');
                 if (str.Length != 0 && kvp.Length == 2)
@@ -177,10 +177,10 @@ namespace QBFormNavBar.ViewModel
 
         public override void UpdatePreference(string propertyStr)
         {
-            string[] stDummy = propertyStr.Split(';');
+            string[] keyValuePairs = propertyStr.Split(';');
             string[] kvp;
             bool value = false;
-            foreach (string str in stDummy)
+            foreach (string str in keyValuePairs)
             {
                 kvp = str.Split('=');
                 if (str.Length != 0 && kvp.Length == 2)
