@@ -117,7 +117,7 @@ namespace QBFormNavBar.ViewModel
                             PayOnline.Label = value ? StringResources.LabelPayOnlineOLBCheckBox : StringResources.LabelPayOnlineCheckBox;
                             break;
                         case "payOnlineStateCheck":
-                            SetCheckboxValue(PayOnline as CheckBoxData, value);
+                            SetCheckboxValue(PayOnline, value);
                             break;
                         case "payOnlineDirectDepositCheck":
                             SetCheckboxValue(PayOnlineDD, value);
