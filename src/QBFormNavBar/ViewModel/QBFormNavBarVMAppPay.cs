@@ -20,81 +20,63 @@ namespace QBFormNavBar.ViewModel
 		{ 
 			get
 			{
-				QBFormNavBar.Model.ControlData CreateInvoices;
-				CreateInvoices = _ribbonControl.getControlDataObj(QBFormNavBar.Properties.StringResources.KeyCreateInvoicessButton); 
-				return CreateInvoices; 
+				return _ribbonControl.getControlDataObj(QBFormNavBar.Properties.StringResources.KeyCreateInvoicessButton);
 			}
 		} 
 		public  QBFormNavBar.Model.ControlData OpenInvoices 
 		{ 
 			get
 			{
-				QBFormNavBar.Model.ControlData OpenInvoices;
-				OpenInvoices = _ribbonControl.getControlDataObj(QBFormNavBar.Properties. StringResources.KeyOpenInvoicessButton); 
-				return OpenInvoices; 
+				return _ribbonControl.getControlDataObj(QBFormNavBar.Properties.StringResources.KeyOpenInvoicessButton);
 			}
 		} 
 		public  QBFormNavBar.Model.ControlData FindCustOrInv 
 		{ 
 			get
 			{
-				QBFormNavBar.Model.ControlData FindCustOrInv;
-				FindCustOrInv = _ribbonControl.getControlDataObj(QBFormNavBar.Properties. StringResources.KeyFindCustOrInvButton); 
-				return FindCustOrInv; 
+				return _ribbonControl.getControlDataObj(QBFormNavBar.Properties.StringResources.KeyFindCustOrInvButton);
 			}
 		} 
 		public  QBFormNavBar.Model.ControlData AutoApplyPayment 
 		{ 
 			get
 			{
-				QBFormNavBar.Model.ControlData AutoApplyPayment;
-				AutoApplyPayment = _ribbonControl.getControlDataObj(QBFormNavBar.Properties. StringResources.KeyAutoApplyPaymentButton); 
-				return AutoApplyPayment; 
+				return _ribbonControl.getControlDataObj(QBFormNavBar.Properties.StringResources.KeyAutoApplyPaymentButton);
 			}
 		} 
 		public  QBFormNavBar.Model.ControlData DiscountsCredits 
 		{ 
 			get
 			{
-				QBFormNavBar.Model.ControlData DiscountsCredits;
-				DiscountsCredits = _ribbonControl.getControlDataObj(QBFormNavBar.Properties. StringResources.KeyDiscountsCreditsButton); 
-				return DiscountsCredits; 
+				return _ribbonControl.getControlDataObj(QBFormNavBar.Properties.StringResources.KeyDiscountsCreditsButton);
 			}
 		} 
 		public  QBFormNavBar.Model.ControlData PrnCrMemo 
 		{ 
 			get
 			{
-				QBFormNavBar.Model.ControlData PrnCrMemo;
-				PrnCrMemo = _ribbonControl.getControlDataObj(QBFormNavBar.Properties. StringResources.KeyPrintCreditMemo); 
-				return PrnCrMemo; 
+				return _ribbonControl.getControlDataObj(QBFormNavBar.Properties.StringResources.KeyPrintCreditMemo);
 			}
 		} 
 		public  QBFormNavBar.Model.ControlData EnablePayment 
 		{ 
 			get
 			{
-				QBFormNavBar.Model.ControlData EnablePayment;
-				EnablePayment = _ribbonControl.getControlDataObj(QBFormNavBar.Properties. StringResources.KeyEnablePaymentButton); 
-				return EnablePayment; 
+				return _ribbonControl.getControlDataObj(QBFormNavBar.Properties.StringResources.KeyEnablePaymentButton);
 			}
 		} 
 		public  QBFormNavBar.Model.ControlData BounceCheck 
 		{ 
 			get
 			{
-				QBFormNavBar.Model.ControlData BounceCheck;
-				BounceCheck = _ribbonControl.getControlDataObj(QBFormNavBar.Properties. StringResources.KeyBounceCheckButton); 
-				return BounceCheck; 
+				return _ribbonControl.getControlDataObj(QBFormNavBar.Properties.StringResources.KeyBounceCheckButton);
 			}
 		} 
 		public  QBFormNavBar.Model.ControlData IPDSpotRP 
 		{ 
 			get
 			{
-				QBFormNavBar.Model.ControlData IPDSpotRP;
-				IPDSpotRP = _ribbonControl.getControlDataObj(QBFormNavBar.Properties. StringResources.KeyIPDSpotRP); 
-				return IPDSpotRP; 
+				return _ribbonControl.getControlDataObj(QBFormNavBar.Properties.StringResources.KeyIPDSpotRP);
 			}
 		} 
 
@@ -102,9 +84,7 @@ namespace QBFormNavBar.ViewModel
 		{ 
 			get
 			{
-				QBFormNavBar.Model.ControlData CustomerBalanceDetail;
-				CustomerBalanceDetail = _ribbonControl.getControlDataObj(QBFormNavBar.Properties. StringResources.KeyCustomerBalanceDetail); 
-				return CustomerBalanceDetail; 
+				return _ribbonControl.getControlDataObj(QBFormNavBar.Properties.StringResources.KeyCustomerBalanceDetail);
 			}
 		}
 
@@ -112,9 +92,7 @@ namespace QBFormNavBar.ViewModel
 		{ 
 			get
 			{
-				QBFormNavBar.Model.ControlData SalesByItemDetail;
-				SalesByItemDetail = _ribbonControl.getControlDataObj(QBFormNavBar.Properties. StringResources.KeySalesByItemDetail); 
-				return SalesByItemDetail; 
+				return _ribbonControl.getControlDataObj(QBFormNavBar.Properties.StringResources.KeySalesByItemDetail);
 			}
 		}
 
@@ -122,9 +100,7 @@ namespace QBFormNavBar.ViewModel
 		{ 
 			get
 			{
-				QBFormNavBar.Model.ControlData ItemPriceList;
-				ItemPriceList = _ribbonControl.getControlDataObj(QBFormNavBar.Properties. StringResources.KeyItemPriceList); 
-				return ItemPriceList; 
+				return _ribbonControl.getControlDataObj(QBFormNavBar.Properties.StringResources.KeyItemPriceList);
 			}
 		}
 
