@@ -65,6 +65,8 @@ namespace QBFormNavBar.ReportRibbon.View
                     if (child.GetType() != childType)
                     {
                         foundChild = FindChild(child, childType);
+                        if (foundChild != null)
+                            break;
                     }
                     else
                     {
